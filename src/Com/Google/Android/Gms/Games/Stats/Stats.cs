@@ -1,0 +1,9 @@
+namespace Com.Google.Android.Gms.Games.Stats
+{
+public interface Stats {
+	/// <summary>
+	/// Returns a pending result rather than the stats themselves; the outcome arrives later.
+	/// </summary>
+	Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class Copon : MonoBehaviour
+{
+    public GameObject CoponBox;
+    UIInput uiInput;
+    string copon;
+
+    public void GetCopon()
+    {
+        uiInput = CoponBox.GetComponent<UIInput>();
+        // Input longer than 12 characters is replaced by an error text and copon keeps its
+        // previous value, which may still be null.
+        if (uiInput.label.text.Length > 12)
+        {
+            uiInput.label.text = "입력값을 넘었습니다.";
+        }
+        else
+            copon = uiInput.label.text;
+    }
+
+    public void Copon_Check()
+    {
+        // Sends whatever was last accepted by GetCopon, so GetCopon must run first.
+        MainManager.instance.Copon(copon);
+        Popup.instance.Loding_pop();
+    }
+}

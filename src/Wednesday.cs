@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// A reward and its count for one weekday, both held as strings.
+/// </summary>
+public class Wednesday
+{
+    public Wednesday()
+    {
+
+    }
+    public string reward { get; set; }
+    public string num { get; set; }
+}

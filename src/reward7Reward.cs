@@ -1,0 +1,11 @@
+/// <summary>
+/// Unlike the other reward entries, this one has only kr and no basic field.
+/// </summary>
+public class reward7Reward
+{
+    public string kr
+    {
+        get;
+        set;
+    }
+}
