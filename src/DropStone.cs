@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using GameSparks.Api.Messages;
 
 /// <summary>
 /// Works out currency drop sizes every frame and spawns drops, reward boxes and the timed wing box.

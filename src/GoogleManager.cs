@@ -1,20 +1,14 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.Advertisements;
-using GameSparks.RT;
 using UnityEngine.Purchasing;
 using GNetworks;
-using GPState;
-using UnityEngine.Networking;
 using LitJson;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using Firebase;
 using Firebase.Messaging;
-using Firebase.Analytics;
-using UnityEngine.Purchasing.MiniJSON;
 using UnityEngine.SocialPlatforms;
-using GooglePlayGames.BasicApi.SavedGame;
 using System.Runtime.CompilerServices;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using GNetworks;
 using System.Collections;
-using Tapjoy;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -102,7 +101,7 @@ public class MainManager : MonoBehaviour
 
     public void logIn()
     {
-        GNetworks.GoogleManager.Instance.Authenticate();
+        GoogleManager.Instance.Authenticate();
     }
 
     /// <summary>

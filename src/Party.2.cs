@@ -1,6 +1,5 @@
 using UnityEngine;//유니티 엔진 사용 
 using System.Collections;
-using UnityEngine.UI;//UI 화면을 출력하기 위한 라이브러리 
 
 public class Party :MonoBehaviour {
     //----------------------------------------------------

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameSparks.Api.Responses;
-using GameSparks.RT;
 public class goods
 {
     public goods()

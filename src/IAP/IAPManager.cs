@@ -2,8 +2,6 @@ using IAP;
 using System;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
-using UnityEngine.UI;
 
 namespace IAP
 {

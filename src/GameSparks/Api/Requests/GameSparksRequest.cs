@@ -2,8 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
-	using GameSparks.Api.Types;
 	
 	/// <summary>
 	/// Request to save cloud data

@@ -2,7 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
 
 	/// <summary>
 	/// Challenge variant of the user data fetch; it adds only the challenge instance id.

@@ -1,7 +1,6 @@
 using GameSparks.Core;
 using GameSparks.Api.Requests;
 using GameSparks.Api.Responses;
-using GameSparks.Api.Messages;
 
 namespace GameSparks.Api.Requests{
 	/// <summary>

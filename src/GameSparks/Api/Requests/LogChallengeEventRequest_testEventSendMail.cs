@@ -2,7 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
 
 	/// <summary>
 	/// Challenge variant of the test mail event, with the same four attributes plus the challenge

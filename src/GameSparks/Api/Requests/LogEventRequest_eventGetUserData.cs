@@ -2,7 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
 
 	/// <summary>
 	/// Asks the backend "eventGetUserData" event for stored user data; the data comes back in the

@@ -2,7 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
 
 	/// <summary>
 	/// Typed builder for the backend "eventSave" log event; each setter adds one string attribute

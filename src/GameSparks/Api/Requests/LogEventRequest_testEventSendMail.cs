@@ -2,7 +2,6 @@ namespace GameSparks.Api.Requests{
 	using GameSparks.Core;
 	using GameSparks.Api.Requests;
 	using GameSparks.Api.Responses;
-	using GameSparks.Api.Messages;
 
 	/// <summary>
 	/// Sends the "testEventSendMail" event; the four setters give the backend mail content, item

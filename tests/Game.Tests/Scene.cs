@@ -1,0 +1,35 @@
+using GameSparks.Core;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>Each test starts from an empty scene, a new backend and no input.</summary>
+    public abstract class Scene
+    {
+        protected Scene()
+        {
+            Frames.Reset();
+            GameSparksBackend.Reset();
+        }
+
+        protected static T Make<T>(string name) where T : Component
+        {
+            return new GameObject(name).AddComponent<T>();
+        }
+
+        protected static GameObject Child(GameObject parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(parent.transform);
+            return go;
+        }
+
+        protected static UILabel Label(GameObject parent, string name)
+        {
+            return Child(parent, name).AddComponent<UILabel>();
+        }
+    }
+}
