@@ -42,9 +42,10 @@ namespace GameSparks.Core
             GameSparksAvailable?.Invoke(value);
         }
 
+        /// <summary>Delivers the answers to the requests sent before this frame.</summary>
         internal static void Deliver()
         {
-            while (available && answers.Count > 0) answers.Dequeue()();
+            for (int n = answers.Count; available && n > 0 && answers.Count > 0; n--) answers.Dequeue()();
         }
     }
 
@@ -136,7 +137,11 @@ namespace GameSparks.Core
         public abstract string MakeHmac(string stringToHmac, string secret);
         public abstract IGameSparksWebSocket GetSocket(string url, Action<string> messageReceived, Action closed, Action opened, Action<string> error);
 
-        protected virtual void Start() { GS.SetAvailable(true); }
+        protected virtual void Start()
+        {
+            DontDestroyOnLoad(gameObject);
+            GS.SetAvailable(true);
+        }
         protected virtual void Update()
         {
             GS.Deliver();

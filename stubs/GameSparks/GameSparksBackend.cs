@@ -1,41 +1,221 @@
 // Stand-in for the game's GameSparks server (its cloud code is not in this repository): it answers
-// in-process the requests the SDK stand-in hands it and keeps each player's records in memory for
-// the life of the process.
+// in-process the requests the SDK stand-in hands it, and keeps each player's records, the mail and
+// the coupons in memory for the life of the process. A new player is made from newPlayer.json,
+// which also holds the balance data, prices, booster length and reward amounts. Each event does
+// only what its name and keys say; an event it does not know answers with an error.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json.Nodes;
 
 namespace GameSparks.Core
 {
     public static class GameSparksBackend
     {
+        static readonly JsonObject data = (JsonObject)JsonNode.Parse(typeof(GameSparksBackend).Assembly.GetManifestResourceStream("newPlayer.json"));
+        static readonly string[] records = { "user", "chal", "goods", "step", "monday", "tuesday", "wednesday", "thursday", "friday", "saturday", "sunday" };
         static readonly Dictionary<string, string> accounts = new Dictionary<string, string>();
+        static readonly Dictionary<string, JsonObject> players = new Dictionary<string, JsonObject>();
+        static readonly Dictionary<string, JsonObject> coupons = new Dictionary<string, JsonObject>();
+        static int mailCount;
 
-        /// <summary>Forgets every player.</summary>
+        /// <summary>Forgets every player and coupon.</summary>
         public static void Reset()
         {
             accounts.Clear();
+            players.Clear();
+            coupons.Clear();
+        }
+
+        /// <summary>A player's stored records by name ("user", "chal", "goods", "mail", …), for a test to read or set up.</summary>
+        public static JsonObject Records(string playerId)
+        {
+            return players[playerId];
         }
 
         internal static JsonObject Handle(JsonObject request, string playerId)
         {
-            string type = request["@class"]?.ToString();
-            switch (type)
+            string type = Text(request, "@class");
+            if (type == ".DeviceAuthenticationRequest") return SignIn("device:" + Text(request, "deviceId"));
+            if (type == ".GooglePlayConnectRequest") return SignIn("google:" + Text(request, "code"));
+            string key = Text(request, "eventKey");
+            if ((type != ".LogEventRequest" && type != ".LogChallengeEventRequest") || playerId == null || !players.ContainsKey(playerId))
+                return Error(key ?? type, "NOT_AUTHORIZED");
+            JsonObject player = players[playerId];
+            var answer = new JsonObject();
+            string error = Event(key, request, player, answer);
+            return error != null ? Error(key, error) : new JsonObject { ["scriptData"] = answer };
+        }
+
+        static string Event(string key, JsonObject request, JsonObject player, JsonObject answer)
+        {
+            JsonObject user = Rec(player, "user"), chal = Rec(player, "chal"), goods = Rec(player, "goods");
+            switch (key)
             {
-                case ".DeviceAuthenticationRequest":
-                    return SignIn("device:" + request["deviceId"]);
-                case ".GooglePlayConnectRequest":
-                    return SignIn("google:" + request["code"]);
+                case "eventGetUserData":
+                    DateTime last = DateTime.FromBinary(player["savedAt"].GetValue<long>());
+                    user["today"] = ((int)DateTime.Now.DayOfWeek).ToString();
+                    user["offlineMinute"] = player["saved"].GetValue<bool>() ? ((int)(DateTime.Now - last).TotalMinutes).ToString() : "0";
+                    foreach (string r in records) answer[r] = player[r].DeepClone();
+                    return null;
+                case "eventCheckVersion":
+                    answer["version"] = data["version"].DeepClone();
+                    return null;
+                case "eventCheckBalance":
+                    foreach (string r in new[] { "balance", "col", "equip" }) answer[r] = data[r].DeepClone();
+                    return null;
+                case "eventSave":
+                    StoreUser(request, user);
+                    player["savedAt"] = DateTime.Now.ToBinary();
+                    player["saved"] = true;
+                    return null;
+                case "eventSaveTutStep":
+                    Rec(player, "step")["step"] = Text(request, "step");
+                    return null;
+                case "eventExistUniqueNickName":
+                    string name = Text(request, "heroNickName");
+                    bool taken = players.Values.Any(p => p != player && Text(Rec(p, "user"), "heroNickName") == name);
+                    answer["NickName"] = new JsonObject { ["status"] = taken ? 1 : 0 };
+                    return null;
+                case "eventCreateCoupon":
+                    coupons[Text(request, "couponCode")] = new JsonObject { ["request"] = request.DeepClone(), ["usedBy"] = new JsonArray() };
+                    return null;
+                case "eventEnterCoupon":
+                    return EnterCoupon(Text(request, "couponNo"), player, goods, answer);
+                case "testEventSendMail":
+                    Mails(player).Add(new JsonObject
+                    {
+                        ["contents"] = Text(request, "contents"), ["itemName"] = Text(request, "itemName"), ["howMany"] = Text(request, "howMany"),
+                        ["useType"] = Text(request, "useType"), ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["mailId"] = (++mailCount).ToString()
+                    });
+                    return null;
+                case "eventGetMail":
+                    answer["mail"] = player["mail"].DeepClone();
+                    return null;
+                case "eventConfirmMail":
+                case "eventConfirmMailUse":
+                case "eventConfirmMailAll":
+                    StoreUser(request, user);
+                    foreach (var mail in Mails(player).OfType<JsonObject>().ToList())
+                    {
+                        if (key != "eventConfirmMailAll" && Text(mail, "mailId") != Text(request, "mailID")) continue;
+                        Receive(goods, Text(mail, "itemName"), Int(Text(mail, "howMany")));
+                        Mails(player).Remove(mail);
+                    }
+                    answer["goods"] = goods.DeepClone();
+                    return null;
+                case "eventGetChallengeReward":
+                    string claim = ClaimReward(Text(request, "reward"), player, chal, goods);
+                    answer["chal"] = chal.DeepClone();
+                    answer["goods"] = goods.DeepClone();
+                    return claim;
+                case "eventPurchaseItems":
+                case "eventItemUse":
+                    return Item(key == "eventPurchaseItems", Text(request, "itemName"), goods, answer);
+                case "eventGetFreeReward":
+                    if (!(data["freeRewards"][Text(request, "place") ?? ""] is JsonObject free)) return "UNKNOWN_PLACE";
+                    foreach (var kv in free) Add(goods, kv.Key, kv.Value.GetValue<int>());
+                    answer["goods"] = goods.DeepClone();
+                    return null;
+                case "eventPurchasePKG":
+                    string product = Text((JsonObject)JsonNode.Parse(Text(request, "signData") ?? "{}"), "productId") ?? "";
+                    if (!(data["packages"][product.Substring(product.LastIndexOf('.') + 1)] is JsonValue gems)) return "UNKNOWN_PACKAGE";
+                    Add(goods, "gem", gems.GetValue<int>());
+                    answer["goods"] = goods.DeepClone();
+                    return null;
             }
-            return Error(type, "UNKNOWN");
+            return "UNKNOWN_EVENT";
         }
 
         static JsonObject SignIn(string account)
         {
             bool isNew = !accounts.TryGetValue(account, out string id);
-            if (isNew) accounts[account] = id = Guid.NewGuid().ToString("N");
+            if (isNew)
+            {
+                accounts[account] = id = Guid.NewGuid().ToString("N");
+                var player = new JsonObject { ["mail"] = new JsonObject { ["mailList"] = new JsonArray() }, ["savedAt"] = DateTime.Now.ToBinary(), ["saved"] = false };
+                foreach (string r in records) player[r] = data[r].DeepClone();
+                players[id] = player;
+            }
             return new JsonObject { ["userId"] = id, ["newPlayer"] = isNew ? "true" : "false" };
         }
+
+        static void StoreUser(JsonObject request, JsonObject user)
+        {
+            foreach (var kv in request.ToList())
+                if (user.ContainsKey(kv.Key)) user[kv.Key] = kv.Value?.DeepClone();
+        }
+
+        static string EnterCoupon(string code, JsonObject player, JsonObject goods, JsonObject answer)
+        {
+            if (code == null || !coupons.TryGetValue(code, out var coupon)) return "INVALID_COUPON";
+            var usedBy = (JsonArray)coupon["usedBy"];
+            string id = players.First(p => p.Value == player).Key;
+            if (usedBy.Any(u => u.GetValue<string>() == id)) return "USED_COUPON";
+            usedBy.Add(id);
+            foreach (var kv in (JsonObject)coupon["request"])
+                if (kv.Key == "gem" || goods.ContainsKey(kv.Key + "I")) Add(goods, kv.Key == "gem" ? "gem" : kv.Key + "I", Int(kv.Value?.ToString()));
+            answer["goods"] = goods.DeepClone();
+            return null;
+        }
+
+        /// <summary>A mail's gems and items go to goods: a booster's minutes to its time, others to their count.
+        /// Soul stones are paid on the client.</summary>
+        static void Receive(JsonObject goods, string item, int howMany)
+        {
+            if (item == "gem") Add(goods, "gem", howMany);
+            else if (goods.ContainsKey(item + "Time")) Add(goods, item + "Time", howMany * 60);
+            else if (item != "buySoul" && goods.ContainsKey(item + "I")) Add(goods, item + "I", howMany);
+        }
+
+        static string ClaimReward(string reward, JsonObject player, JsonObject chal, JsonObject goods)
+        {
+            var weekday = new[] { "monday", "tuesday", "wednesday", "thursday", "friday", "saturday", "sunday" }.FirstOrDefault(d => reward == d + "Reward");
+            if (reward == "dailyChal1Name" || reward == "dailyChal2Name")
+            {
+                chal[reward.Replace("Name", "Status")] = "received";
+                Add(goods, "gem", data["dailyRewards"][Text(chal, reward)].GetValue<int>());
+            }
+            else if (weekday != null)
+            {
+                chal[reward] = "received";
+                JsonObject day = Rec(player, weekday);
+                string item = Text(day, "reward") == "gem" ? "gem" : Text(day, "reward") + "I";
+                if (goods.ContainsKey(item)) Add(goods, item, Int(Text(day, "num")));
+            }
+            else if (data["rewards"][reward ?? ""] is JsonValue gems && chal.ContainsKey(reward))
+            {
+                chal[reward] = reward.StartsWith("reward") ? "received" : (Int(Text(chal, reward)) + 1).ToString();
+                Add(goods, "gem", gems.GetValue<int>());
+            }
+            else return "UNKNOWN_REWARD";
+            return null;
+        }
+
+        static string Item(bool purchase, string name, JsonObject goods, JsonObject answer)
+        {
+            if (!(data["items"][name ?? ""] is JsonObject item)) return "UNKNOWN_ITEM";
+            if (purchase)
+            {
+                int price = item["price"].GetValue<int>();
+                if (Int(Text(goods, "gem")) < price) return "NOT_ENOUGH_GEM";
+                Add(goods, "gem", -price);
+            }
+            else
+            {
+                if (Int(Text(goods, name + "I")) < 1) return "NO_ITEM";
+                Add(goods, name + "I", -1);
+            }
+            foreach (var time in (JsonArray)item["times"]) goods[time.GetValue<string>()] = data["boosterSeconds"].ToString();
+            answer["goods"] = goods.DeepClone();
+            return null;
+        }
+
+        static JsonObject Rec(JsonObject player, string name) { return (JsonObject)player[name]; }
+        static JsonArray Mails(JsonObject player) { return (JsonArray)player["mail"]["mailList"]; }
+        static string Text(JsonObject o, string key) { return o[key]?.ToString(); }
+        static int Int(string s) { return int.TryParse(s, out int i) ? i : 0; }
+        static void Add(JsonObject goods, string key, int amount) { goods[key] = (Int(Text(goods, key)) + amount).ToString(); }
 
         static JsonObject Error(string key, string message)
         {

@@ -46,7 +46,8 @@ namespace UnityEngine
             for (float t = 0f; t < seconds - 1e-4f; t += step) Run(step);
         }
 
-        /// <summary>Destroys every object, stops every coroutine and clears the clock and input.</summary>
+        /// <summary>Destroys every object, stops every coroutine, clears the clock, input, prefs and assets,
+        /// and deactivates the social platform.</summary>
         public static void Reset()
         {
             foreach (var go in Engine.objects.ToList()) Engine.DestroyNow(go);
@@ -59,6 +60,7 @@ namespace UnityEngine
             Time.deltaTime = 0f;
             Input.EndFrame();
             PlayerPrefs.DeleteAll();
+            Social.Reset();
             Resources.assets.Clear();
         }
     }

@@ -46,6 +46,7 @@ namespace UnityEngine
         }
 
         public static ISocialPlatform Active { get; set; } = new NoPlatform();
+        internal static void Reset() { Active = new NoPlatform(); }
         public static ILocalUser localUser { get { return Active.localUser; } }
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
         public static void ReportScore(long score, string board, Action<bool> callback) { Active.ReportScore(score, board, callback); }

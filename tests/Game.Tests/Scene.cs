@@ -1,4 +1,5 @@
 using GameSparks.Core;
+using GooglePlayGames;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +14,18 @@ namespace Game.Tests
         {
             Frames.Reset();
             GameSparksBackend.Reset();
+            PlayGamesPlatform.SetPlayer(null, null, null);
+        }
+
+        /// <summary>The title scene's objects, as the start example makes them.</summary>
+        protected static MainManager Title()
+        {
+            var title = new GameObject("Title");
+            title.SetActive(false);
+            var main = Make<MainManager>("MainManager");
+            main.titleObject = title;
+            Make<GameSparksUnity>("GameSparks");
+            return main;
         }
 
         protected static T Make<T>(string name) where T : Component
