@@ -67,7 +67,7 @@ public class Skill_Item_Cool : MonoBehaviour
 	/// A skill can fire only once its entry drops below zero; a successful use then sets it to that
 	/// skill's coolTimeMax.
 	/// </summary>
-	private float[] coolTime = new float[4];
+	private float[] coolTime = new float[6];
 	
 	//아이템사용 쿨타임 
 	private float f_timemax = 5.0f;
@@ -77,8 +77,8 @@ public class Skill_Item_Cool : MonoBehaviour
 	/// Per-booster countdown that gates reuse through IsUseItem; it is set to the booster's full
 	/// duration when the booster starts.
 	/// </summary>
-	public float[] Item_cool_time = new float[5];
-	public float[] Item_Use_Time = new float[5];
+	public float[] Item_cool_time = new float[6];
+	public float[] Item_Use_Time = new float[6];
 	/// <summary>
 	/// Slots 0 to 2 mean skills 2 to 4 are running, and slots 3 to 8 mean boosters 1, 2, 3, 4, 5
 	/// and 9 are running. DropStone reads slot 7 to double drops.

@@ -40,6 +40,12 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
+        /// <summary>Makes an object a prefab: out of the scene (no messages, not found), while its copies are live.</summary>
+        public static void Prefab(GameObject go)
+        {
+            go.asset = true;
+        }
+
         /// <summary>Runs frames of step seconds until the given seconds have passed.</summary>
         public static void Run(float seconds, float step)
         {

@@ -63,7 +63,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        internal bool active = true, keep;
+        internal bool active = true, keep, asset;
         internal readonly List<Component> components = new List<Component>();
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; private set; }
@@ -86,7 +86,7 @@ namespace UnityEngine
         }
 
         public bool activeSelf { get { return active; } }
-        public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+        public bool activeInHierarchy { get { return !asset && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
         public void SetActive(bool value)
         {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GameSparks.Core;
 using GooglePlayGames;
 using UnityEngine;
@@ -26,6 +27,16 @@ namespace Game.Tests
             main.titleObject = title;
             Make<GameSparksUnity>("GameSparks");
             return main;
+        }
+
+        /// <summary>Signs in through the title scene, then loads the "Play" scene's objects and runs their first frame.</summary>
+        protected static Dictionary<string, GameObject> Play()
+        {
+            var main = Title();
+            Frames.Run(1f, 0.1f);
+            var scene = PlayScene.Build();
+            Frames.Run(0.1f);
+            return scene;
         }
 
         protected static T Make<T>(string name) where T : Component

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+namespace Game.Tests
+{
+    /// <summary>Builds the "Play" scene's objects from PlayScene.txt, as the engine would load the scene.</summary>
+    public static class PlayScene
+    {
+        static readonly Dictionary<string, Type> types = typeof(MainManager).Assembly.GetTypes()
+            .Where(t => typeof(Component).IsAssignableFrom(t)).GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
+
+        public static Dictionary<string, GameObject> Build()
+        {
+            var byPath = new Dictionary<string, GameObject>();
+            var stack = new List<string>();
+            var roots = new List<GameObject>();
+            var sets = new List<string[]>();
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "PlayScene.txt")))
+            {
+                if (line.StartsWith("#")) continue;
+                if (line.StartsWith("@")) { sets.Add(line.Substring(1).Split('|')); continue; }
+                if (line.StartsWith("$"))
+                {
+                    var asset = new GameObject(line.Substring(line.LastIndexOf('/') + 1));
+                    Frames.Prefab(asset);
+                    Resources.Add(line.Substring(1), asset);
+                    continue;
+                }
+                int depth = line.Length - line.TrimStart(' ').Length;
+                string[] parts = line.Trim().Split(':');
+                bool prefab = parts[0].StartsWith("~");
+                string name = parts[0].TrimStart('~');
+                var go = new GameObject(name);
+                if (depth == 0)
+                {
+                    if (prefab) Frames.Prefab(go);
+                    else
+                    {
+                        go.SetActive(false);
+                        roots.Add(go);
+                    }
+                }
+                else go.transform.SetParent(byPath[stack[depth - 1]].transform);
+                if (stack.Count <= depth) stack.Add(null);
+                stack[depth] = depth == 0 ? name : stack[depth - 1] + "/" + name;
+                byPath[stack[depth]] = go;
+                if (parts.Length > 1)
+                    foreach (string type in parts[1].Split(',')) go.AddComponent(types[type]);
+            }
+            foreach (var set in sets)
+            {
+                var owner = byPath[set[0]].GetComponent(types[set[1]]);
+                string field = set[2].Split('[')[0];
+                var info = owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                Type wanted = info.FieldType.IsArray ? info.FieldType.GetElementType() : info.FieldType;
+                var target = byPath[set[3]];
+                object value = wanted == typeof(GameObject) ? target : wanted == typeof(Transform) ? (object)target.transform : target.GetComponent(wanted);
+                if (info.FieldType.IsArray) ((Array)info.GetValue(owner)).SetValue(value, int.Parse(set[2].Split('[', ']')[1]));
+                else info.SetValue(owner, value);
+            }
+            foreach (var root in roots) root.SetActive(true);
+            return byPath;
+        }
+    }
+}
