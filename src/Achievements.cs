@@ -1269,6 +1269,7 @@ public class Achievements : MonoBehaviour {
     void GetReward(string reward) {
         audioSource.clip = ac;
         audioSource.Play();
+        Tutorial.instance.achievement = true;
         switch (reward) {
             case "killMonsterReward":
                 MainManager.instance.GetReward(reward, 0);

@@ -125,16 +125,15 @@ public class Attendance : MonoBehaviour
             icon[2].spriteName = "shop_auto";
             num[2].text = MainManager.instance.wednesday.num;
         }
-        // Slot 3 reads the tuesday entry, not a thursday one.
-        if (MainManager.instance.tuesday.reward.Equals("gem"))
+        if (MainManager.instance.thursday.reward.Equals("gem"))
         {
             icon[3].spriteName = "shop_jewel_01";
-            num[3].text = MainManager.instance.tuesday.num;
+            num[3].text = MainManager.instance.thursday.num;
         }
         else
         {
             icon[3].spriteName = "shop_stone_01";
-            num[3].text = MainManager.instance.tuesday.num;
+            num[3].text = MainManager.instance.thursday.num;
         }
         if (MainManager.instance.friday.reward.Equals("coAttackPUp"))
         {
@@ -203,8 +202,8 @@ public class Attendance : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows marks for rewards already claimed. Because day_check is Sunday-first and chack is
-    /// Monday-first, index i here pairs a day_check entry with the chack slot of the same number.
+    /// Shows marks for rewards already claimed. day_check is Sunday-first and chack is
+    /// Monday-first, so weekday i lights slot (i + 6) % 7; the milestones share their index.
     /// </summary>
     public void received()
     {
@@ -212,7 +211,7 @@ public class Attendance : MonoBehaviour
         {
             if (day_check[i] == "received")
             {
-                chack[i].SetActive(true);
+                chack[i < 7 ? (i + 6) % 7 : i].SetActive(true);
             }
         }
     }

@@ -185,10 +185,6 @@ public class ItemManager : MonoBehaviour {
 		LB ();
 	}
 
-	/// <summary>
-	/// Item_Count[8] is never filled here, so the coPartySlot count stays at its serialized or
-	/// default value.
-	/// </summary>
 	public void Itmecount_check(){
 		
 		Item_Count [0] = int.Parse (MainManager.instance.goods.heroAutoAttackI);
@@ -198,9 +194,10 @@ public class ItemManager : MonoBehaviour {
 		Item_Count [4] = int.Parse (MainManager.instance.goods.earnSoulMoreI);
 		Item_Count [5] = int.Parse (MainManager.instance.goods.fullManaI);
 		Item_Count [6] = int.Parse (MainManager.instance.goods.buySoulI);
-		Item_Count [7] = int.Parse (MainManager.instance.goods.coPartySlotI);
+		Item_Count [7] = int.Parse (MainManager.instance.goods.neglectingSetI);
+		Item_Count [8] = int.Parse (MainManager.instance.goods.coPartySlotI);
 
-	}//추가 5번  = 5 "fullMana" , 6 = "buySoul", 7 = "coPartySlot", 
+	}//추가 5번  = 5 "fullMana" , 6 = "buySoul", 7 = "neglectingSet", 8 = "coPartySlot", 
 
 	#region Time cool
 	/// <summary>

@@ -65,6 +65,7 @@ public class Nickname : MonoBehaviour
         heroif_naick.GetComponent<UILabel>().text = "닉네임 : " + naick;
         hero_tap.GetComponent<UILabel>().text = "닉네임 : " + naick;
         MainManager.instance.SetNickName(naick);
+        Tutorial.instance.nick_Name = true;
         this.GetComponent<Popup>().close();
     }
 }

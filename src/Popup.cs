@@ -140,13 +140,13 @@ public class Popup : MonoBehaviour
         // applied below.
         soundmanager = GameObject.Find("SoundManager");
         Soundmanager.instance.SoundStart();
+        s = MainManager.instance.step.step;
         Attendance.instance.Attendance_Setting();
         Offine_Stone.instance.Offine_Stone_Setting();
         Achievements.instance.Achievements_Setting();
         AdsMgr.Instance.SetEnablePush(true);
         // A saved tutorial step from "1" to "6" resumes that step. Any other value, including "0",
         // starts nothing here, and the tutorial offer is shown later from attendance_pop.
-        s = MainManager.instance.step.step;
         switch (s)
         {
             case "1":

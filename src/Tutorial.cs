@@ -275,7 +275,7 @@ public class Tutorial : MonoBehaviour {
                             }
 
                         } else {
-                            // nick_Name is set from outside once a nickname is entered.
+                            // nick_Name is set by Nickname.Save once a nickname is accepted.
                             if (nick_Name) {
                                 if (!popup.transform.Find("hero_popup").gameObject.activeSelf) {
                                     MainManager.instance.SaveStep("4");
@@ -377,8 +377,8 @@ public class Tutorial : MonoBehaviour {
                         tooltips[12].SetActive(false);
                         hend[11].SetActive(false);
 
-                        // achievement is set from outside; only then are all menu buttons
-                        // re-enabled and the loop ends.
+                        // achievement is set by Achievements.GetReward once a reward is claimed;
+                        // only then are all menu buttons re-enabled and the loop ends.
                         if (achievement) {
                             for (int i = 0; i < btnoff.Length; i++) {
                                 btnoff[i] = gameManager.GetComponent<menu>().btnoff[i].GetComponent<UIButton>();
