@@ -23,28 +23,15 @@ namespace Game.Tests
             {
                 if (line.StartsWith("#")) continue;
                 if (line.StartsWith("@")) { sets.Add(line.Substring(1).Split('|')); continue; }
-                if (line.StartsWith("$"))
-                {
-                    var asset = new GameObject(line.Substring(line.LastIndexOf('/') + 1));
-                    Frames.Prefab(asset);
-                    Resources.Add(line.Substring(1), asset);
-                    continue;
-                }
                 int depth = line.Length - line.TrimStart(' ').Length;
                 string[] parts = line.Trim().Split(':');
-                bool prefab = parts[0].StartsWith("~");
-                string name = parts[0].TrimStart('~');
-                var go = new GameObject(name);
-                if (depth == 0)
-                {
-                    if (prefab) Frames.Prefab(go);
-                    else
-                    {
-                        go.SetActive(false);
-                        roots.Add(go);
-                    }
-                }
-                else go.transform.SetParent(byPath[stack[depth - 1]].transform);
+                string name = parts[0].TrimStart('-', '~', '$');
+                var go = new GameObject(name.Substring(name.LastIndexOf('/') + 1));
+                if (parts[0].StartsWith("$")) Resources.Add(name, go);
+                if (parts[0].StartsWith("~") || parts[0].StartsWith("$")) Frames.Prefab(go);
+                else if (depth == 0) roots.Add(go);
+                if (depth == 0 || parts[0].StartsWith("-")) go.SetActive(false);
+                if (depth > 0) go.transform.SetParent(byPath[stack[depth - 1]].transform);
                 if (stack.Count <= depth) stack.Add(null);
                 stack[depth] = depth == 0 ? name : stack[depth - 1] + "/" + name;
                 byPath[stack[depth]] = go;
