@@ -148,7 +148,7 @@ namespace GNetworks
             {
                 if (response.HasErrors)
                 {
-                    Popup.instance.alarm_content.text = response.Errors.JSON;
+                    Popup.instance.alarm_content.text = response.Errors.GetString("eventEnterCoupon");
                     Popup.instance.alarm_pop();
                 }
                 else

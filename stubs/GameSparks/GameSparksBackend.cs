@@ -95,10 +95,11 @@ namespace GameSparks.Core
                 case "eventConfirmMail":
                 case "eventConfirmMailUse":
                 case "eventConfirmMailAll":
+                    var claimed = Mails(player).OfType<JsonObject>().Where(m => key == "eventConfirmMailAll" || Text(m, "mailId") == Text(request, "mailID")).ToList();
+                    if (claimed.Count == 0 && key != "eventConfirmMailAll") return "UNKNOWN_MAIL";
                     StoreUser(request, user);
-                    foreach (var mail in Mails(player).OfType<JsonObject>().ToList())
+                    foreach (var mail in claimed)
                     {
-                        if (key != "eventConfirmMailAll" && Text(mail, "mailId") != Text(request, "mailID")) continue;
                         Receive(goods, Text(mail, "itemName"), Int(Text(mail, "howMany")));
                         Mails(player).Remove(mail);
                     }

@@ -247,8 +247,9 @@ namespace UnityEngine
             c.gameObject.components.Remove(c);
         }
 
-        /// <summary>Copies an object with its children and its components' field values; references
-        /// into the copied hierarchy point at the copies, as Unity's Instantiate does.</summary>
+        /// <summary>Copies an object with its children and its components' field values (arrays and
+        /// lists copied too); references into the copied hierarchy point at the copies, as Unity's
+        /// Instantiate does.</summary>
         internal static T Clone<T>(T original, Transform parent, Vector3? position, Quaternion? rotation) where T : Object
         {
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
@@ -299,6 +300,12 @@ namespace UnityEngine
                         f.SetValue(c, copy);
                     }
                     else if (v is Array va) f.SetValue(c, va.Clone());
+                    else if (v is System.Collections.IList list)
+                    {
+                        var copy = (System.Collections.IList)Activator.CreateInstance(list.GetType());
+                        foreach (var e in list) copy.Add(e is Object o2 && map.TryGetValue(o2, out var m2) ? m2 : e);
+                        f.SetValue(c, copy);
+                    }
                 }
         }
 

@@ -25,12 +25,14 @@ namespace Game.Tests
                 if (line.StartsWith("@")) { sets.Add(line.Substring(1).Split('|')); continue; }
                 int depth = line.Length - line.TrimStart(' ').Length;
                 string[] parts = line.Trim().Split(':');
-                string name = parts[0].TrimStart('-', '~', '$');
+                string[] named = parts[0].TrimStart('-', '~', '$').Split('#');
+                string name = named[0];
                 var go = new GameObject(name.Substring(name.LastIndexOf('/') + 1));
+                if (named.Length > 1) go.tag = named[1];
                 if (parts[0].StartsWith("$")) Resources.Add(name, go);
                 if (parts[0].StartsWith("~") || parts[0].StartsWith("$")) Frames.Prefab(go);
                 else if (depth == 0) roots.Add(go);
-                if (depth == 0 || parts[0].StartsWith("-")) go.SetActive(false);
+                if (roots.Contains(go) || parts[0].StartsWith("-")) go.SetActive(false);
                 if (depth > 0) go.transform.SetParent(byPath[stack[depth - 1]].transform);
                 if (stack.Count <= depth) stack.Add(null);
                 stack[depth] = depth == 0 ? name : stack[depth - 1] + "/" + name;

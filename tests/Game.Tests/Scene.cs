@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Text.Json.Nodes;
+using GameSparks.Api.Requests;
 using GameSparks.Core;
+using GNetworks;
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;
@@ -29,14 +33,39 @@ namespace Game.Tests
             return main;
         }
 
-        /// <summary>Signs in through the title scene, then loads the "Play" scene's objects and runs their first frame.</summary>
-        protected static Dictionary<string, GameObject> Play()
+        /// <summary>The signed-in player's records on the backend.</summary>
+        protected static JsonObject Records { get { return GameSparksBackend.Records(GS.PlayerId); } }
+
+        /// <summary>Whether the loading overlay is up.</summary>
+        protected static bool Overlay { get { return GameObject.Find("Loding").transform.Find("bg").gameObject.activeSelf; } }
+
+        /// <summary>Signs in through the title scene (with the backend's records first set up, when
+        /// asked), then loads the "Play" scene's objects and runs their first frame.</summary>
+        protected static Dictionary<string, GameObject> Play(Action<JsonObject> records = null)
         {
-            var main = Title();
+            Title();
             Frames.Run(1f, 0.1f);
+            if (records != null)
+            {
+                records(Records);
+                GameSparksNetwork.Instance.Login();
+                Frames.Run(0.5f, 0.1f);
+            }
             var scene = PlayScene.Build();
             Frames.Run(0.1f);
             return scene;
+        }
+
+        /// <summary>Signs another device in, sets up its records, and signs this one back in.</summary>
+        protected static void OtherPlayer(Action<JsonObject> records)
+        {
+            string device = GS.DeviceId;
+            GS.DeviceId = device + "-other";
+            new DeviceAuthenticationRequest().Send(response => records(GameSparksBackend.Records(response.UserId)));
+            Frames.Run(0.1f);
+            GS.DeviceId = device;
+            new DeviceAuthenticationRequest().Send(null);
+            Frames.Run(0.1f);
         }
 
         protected static T Make<T>(string name) where T : Component
