@@ -379,10 +379,9 @@ public class AdsMgr : MonoBehaviour
     /// <param name="_enable"></param>
     public void SetEnablePush(bool _enable)
     {
-        // Only has effect on Android. Note that the argument is passed to a "disabled" setter as
-        // is.
+        // Only has effect on Android.
         if (Application.platform == RuntimePlatform.Android)
-            TapjoyUnity.Tapjoy.SetPushNotificationDisabled(_enable);
+            TapjoyUnity.Tapjoy.SetPushNotificationDisabled(!_enable);
     }
 
     public void HandlePlacementRequestSuccess(TapjoyUnity.TJPlacement placement)

@@ -237,6 +237,6 @@ public class BtnFind : MonoBehaviour
     }
     public void GoolgeLeaderboard()
     {
-        GoogleManager.Instance.LeaderboardStage("YOUR_LEADERBOARD_ID");
+        GoogleManager.Instance.LeaderboardStage(GPGSIds.leaderboard);
     }
 }

@@ -6,6 +6,7 @@ using GameSparks.Core;
 using GNetworks;
 using GooglePlayGames;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,6 +21,9 @@ namespace Game.Tests
             Frames.Reset();
             GameSparksBackend.Reset();
             PlayGamesPlatform.SetPlayer(null, null, null);
+            Advertisement.result = ShowResult.Finished;
+            LocalNotification.scheduled.Clear();
+            LocalNotification.cancelled.Clear();
         }
 
         /// <summary>The title scene's objects, as the start example makes them.</summary>
@@ -48,7 +52,10 @@ namespace Game.Tests
             if (records != null)
             {
                 records(Records);
-                GameSparksNetwork.Instance.Login();
+                if (GoogleManager.Instance.Authenticated)
+                    GameSparksNetwork.Instance.GooglePlayConnectRequest(GoogleManager.Instance.userName, PlayGamesPlatform.Instance.GetServerAuthCode());
+                else
+                    GameSparksNetwork.Instance.Login();
                 Frames.Run(0.5f, 0.1f);
             }
             var scene = PlayScene.Build();
