@@ -42,14 +42,27 @@ namespace Game.Tests
             }
             foreach (var set in sets)
             {
-                var owner = byPath[set[0]].GetComponent(types[set[1]]);
+                var go = byPath[set[0]];
+                Component owner = set[1] == "Transform" ? go.transform : go.GetComponent(types[set[1]]);
                 string field = set[2].Split('[')[0];
                 var info = owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                Type wanted = info.FieldType.IsArray ? info.FieldType.GetElementType() : info.FieldType;
-                var target = byPath[set[3]];
-                object value = wanted == typeof(GameObject) ? target : wanted == typeof(Transform) ? (object)target.transform : target.GetComponent(wanted);
-                if (info.FieldType.IsArray) ((Array)info.GetValue(owner)).SetValue(value, int.Parse(set[2].Split('[', ']')[1]));
-                else info.SetValue(owner, value);
+                Type type = info?.FieldType ?? owner.GetType().GetProperty(field).PropertyType;
+                Type wanted = type.IsArray ? type.GetElementType() : type;
+                object value;
+                if (set[3].StartsWith("="))
+                {
+                    string text = set[3].Substring(1);
+                    float[] xyz = wanted == typeof(Vector3) ? text.Split(',').Select(float.Parse).ToArray() : null;
+                    value = xyz != null ? new Vector3(xyz[0], xyz[1], xyz[2]) : Convert.ChangeType(text, wanted);
+                }
+                else
+                {
+                    var target = byPath[set[3]];
+                    value = wanted == typeof(GameObject) ? target : wanted == typeof(Transform) ? (object)target.transform : target.GetComponent(wanted);
+                }
+                if (type.IsArray) ((Array)info.GetValue(owner)).SetValue(value, int.Parse(set[2].Split('[', ']')[1]));
+                else if (info != null) info.SetValue(owner, value);
+                else owner.GetType().GetProperty(field).SetValue(owner, value);
             }
             foreach (var root in roots) root.SetActive(true);
             return byPath;
