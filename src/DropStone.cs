@@ -161,30 +161,28 @@ public class DropStone : MonoBehaviour
 
     public void kingstoneup()
     {
-        // Splits the boss payout across several pieces. Stoennum as set by BossStoen is 0, 1, 3,
-        // 5, 7 or 9, none of which matches these checks, so the full amount is paid unless
-        // something else sets it.
-        if(Stoennum == 10)
+        // Splits the boss payout across the Stoennum + 1 pieces the box drops.
+        if(Stoennum == 9)
         {
             MainStone.instance.AddSton(boss_stoen / 10);
             MainStone.instance.StoneSum((boss_stoen / 10));
         }
-        else if(Stoennum == 8)
+        else if(Stoennum == 7)
         {
             MainStone.instance.AddSton(boss_stoen / 8);
             MainStone.instance.StoneSum((boss_stoen / 8));
         }
-        else if(Stoennum == 6)
+        else if(Stoennum == 5)
         {
             MainStone.instance.AddSton(boss_stoen / 6);
             MainStone.instance.StoneSum((boss_stoen / 6));
         }
-        else if(Stoennum == 4)
+        else if(Stoennum == 3)
         {
             MainStone.instance.AddSton(boss_stoen / 4);
             MainStone.instance.StoneSum((boss_stoen / 4));
         }
-        else if(Stoennum == 2)
+        else if(Stoennum == 1)
         {
             MainStone.instance.AddSton(boss_stoen / 2);
             MainStone.instance.StoneSum((boss_stoen / 2));
