@@ -117,9 +117,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random rng = new System.Random();
-        /// <summary>Seeds the generator, for a host that wants repeatable rolls.</summary>
-        public static void InitState(int seed) { rng = new System.Random(seed); }
+        static readonly System.Random rng = new System.Random();
         /// <summary>Integers: min inclusive, max exclusive (min when max is not above it).</summary>
         public static int Range(int min, int max) { return max > min ? rng.Next(min, max) : min; }
         /// <summary>Floats: both bounds inclusive.</summary>

@@ -13,6 +13,14 @@ namespace Game.Tests
             Frames.Run(0.05f);
         }
 
+        /// <summary>A still collider away from the monsters, to tap on.</summary>
+        static Vector3 Ground()
+        {
+            var ground = new GameObject("ground").AddComponent<BoxCollider>();
+            ground.transform.position = new Vector3(20, 0, 0);
+            return ground.transform.position;
+        }
+
         static double Stones { get { return double.Parse(MainManager.instance.user.soulStone); } }
 
         [Fact]
@@ -73,12 +81,13 @@ namespace Game.Tests
         {
             Play();
             var touch = GameObject.Find("ClickManager").GetComponent<Touchevent>();
-            for (int i = 0; i < 11; i++) Tap(new Vector3(5, 0, 0));
+            var ground = Ground();
+            for (int i = 0; i < 11; i++) Tap(ground);
             Assert.True(touch.fever);
 
             Frames.Run(5.5f, 0.1f);
             Assert.Equal(1, Achievements.instance.Achievements_num[8]);
-            Tap(new Vector3(5, 0, 0));
+            Tap(ground);
             Assert.NotEmpty(GameObject.FindGameObjectsWithTag("feve_stone"));
 
             Frames.Run(11f, 0.1f);
@@ -208,6 +217,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ABoosterWithTimeLeftRunsOnAndEndsOnTime()
+        {
+            Play(records => records["goods"]["heroAttackPowerUpTime"] = "3");
+            var skills = Skill_Item_Cool.instance;
+            Assert.True(skills.timecheck[4]);
+            Assert.Equal(2, Hero.instance.item2);
+
+            Frames.Run(4f, 0.1f);
+
+            Assert.False(skills.timecheck[4]);
+            Assert.Equal(1, Hero.instance.item2);
+            Assert.Equal(10, Hero.instance.dps);
+        }
+
+        [Fact]
         public void HiringACompanionSpendsStonesAndItsAttacksHurtTheMonsters()
         {
             Play(records => records["user"]["soulStone"] = "1000");
@@ -229,6 +253,16 @@ namespace Game.Tests
             var front = MonManager.instance.monPool[0].GetComponent<mon_hp>();
             Frames.Run(3f, 0.05f);
             Assert.True(front.hp < 18);
+
+            Assert.Equal("1", MainManager.instance.user.col1Party);
+            party.partyLeave(0);
+            Frames.Run(0.1f);
+            Assert.Null(GameObject.Find("colleague1(Clone)"));
+            Assert.Equal("0", MainManager.instance.user.col1Party);
+            party.partyAttend(0);
+            Frames.Run(0.1f);
+            Assert.NotNull(GameObject.Find("colleague1(Clone)"));
+            Assert.Equal("1", MainManager.instance.user.col1Party);
         }
 
         [Fact]
@@ -348,10 +382,19 @@ namespace Game.Tests
             Frames.Run(2f, 0.05f);
             Assert.False(camera.Shaking);
 
-            Tap(new Vector3(5, 0, 0));
+            Tap(Ground());
             Assert.NotNull(GameObject.Find("tocuhEffect(Clone)"));
             Frames.Run(0.3f, 0.1f);
             Assert.Null(GameObject.Find("tocuhEffect(Clone)"));
+
+            var field = new GameObject("forcefield").AddComponent<forcefield_destroy>();
+            field.ff = new GameObject("bump");
+            Frames.Prefab(field.ff);
+            Frames.Run(1f, 0.1f);
+            Assert.True(field == null);
+            Assert.NotNull(GameObject.Find("bump(Clone)"));
+            Frames.Run(2.1f, 0.1f);
+            Assert.Null(GameObject.Find("bump(Clone)"));
         }
 
         [Fact]
