@@ -48,7 +48,7 @@ namespace Game.Tests
             gemPack.OnClick();
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("1000", MainManager.instance.goods.gem);
-            Assert.Contains("kr.co.cytador.roadhero.jem1000", Tapjoy.tracked);
+            Assert.Contains(IAP.IAPManager.kProductIDConsumable[0], Tapjoy.tracked);
         }
 
         [Fact]
