@@ -59,7 +59,6 @@ namespace GameSparks.Core
         public string JSON { get { return node.ToJsonString(); } }
         public bool ContainsKey(string key) { return node.ContainsKey(key); }
         public string GetString(string key) { return node[key]?.ToString(); }
-        public int? GetInt(string key) { return node[key] is JsonValue v ? (int?)v.GetValue<int>() : null; }
         public GSData GetGSData(string key) { return node[key] is JsonObject o ? new GSData(o) : null; }
     }
 
@@ -177,7 +176,6 @@ namespace GameSparks.Api.Responses
     {
         public AuthenticationResponse(GSData data) : base(data) { }
         public string UserId { get { return response.GetString("userId"); } }
-        public bool? NewPlayer { get { return response.GetString("newPlayer") == "true"; } }
     }
 }
 
@@ -191,11 +189,6 @@ namespace GameSparks.Api.Requests
         public DeviceAuthenticationRequest() : base("DeviceAuthenticationRequest")
         {
             request.AddString("deviceId", GS.DeviceId);
-        }
-        public DeviceAuthenticationRequest SetDeviceOS(string deviceOS)
-        {
-            request.AddString("deviceOS", deviceOS);
-            return this;
         }
         protected override GSTypedResponse BuildResponse(GSObject response) { return Signed(response); }
 

@@ -130,15 +130,14 @@ namespace GameSparks.Core
 
         static JsonObject SignIn(string account)
         {
-            bool isNew = !accounts.TryGetValue(account, out string id);
-            if (isNew)
+            if (!accounts.TryGetValue(account, out string id))
             {
                 accounts[account] = id = Guid.NewGuid().ToString("N");
                 var player = new JsonObject { ["mail"] = new JsonObject { ["mailList"] = new JsonArray() }, ["savedAt"] = DateTime.Now.ToBinary(), ["saved"] = false };
                 foreach (string r in records) player[r] = data[r].DeepClone();
                 players[id] = player;
             }
-            return new JsonObject { ["userId"] = id, ["newPlayer"] = isNew ? "true" : "false" };
+            return new JsonObject { ["userId"] = id };
         }
 
         static void StoreUser(JsonObject request, JsonObject user)

@@ -33,7 +33,6 @@ public class UI2DSprite : UIWidget { }
 public class UIInput : MonoBehaviour
 {
     public UILabel label;
-    public string value { get { return label != null ? label.text : ""; } set { if (label != null) label.text = value; } }
 }
 
 public class UISlider : MonoBehaviour
@@ -43,7 +42,7 @@ public class UISlider : MonoBehaviour
 
 public class UIGrid : MonoBehaviour
 {
-    public float cellHeight = 200f;
+    const float cellHeight = 200f;
 
     /// <summary>Lays the active children out in one column, cellHeight apart.</summary>
     public void Reposition()
