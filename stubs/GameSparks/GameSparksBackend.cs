@@ -41,14 +41,14 @@ namespace GameSparks.Core
             string key = Text(request, "eventKey");
             if ((type != ".LogEventRequest" && type != ".LogChallengeEventRequest") || playerId == null || !players.ContainsKey(playerId))
                 return Error(key ?? type, "NOT_AUTHORIZED");
-            JsonObject player = players[playerId];
             var answer = new JsonObject();
-            string error = Event(key, request, player, answer);
+            string error = Event(key, request, playerId, answer);
             return error != null ? Error(key, error) : new JsonObject { ["scriptData"] = answer };
         }
 
-        static string Event(string key, JsonObject request, JsonObject player, JsonObject answer)
+        static string Event(string key, JsonObject request, string playerId, JsonObject answer)
         {
+            JsonObject player = players[playerId];
             JsonObject user = Rec(player, "user"), chal = Rec(player, "chal"), goods = Rec(player, "goods");
             switch (key)
             {
@@ -81,7 +81,7 @@ namespace GameSparks.Core
                     coupons[Text(request, "couponCode")] = new JsonObject { ["request"] = request.DeepClone(), ["usedBy"] = new JsonArray() };
                     return null;
                 case "eventEnterCoupon":
-                    return EnterCoupon(Text(request, "couponNo"), player, goods, answer);
+                    return EnterCoupon(Text(request, "couponNo"), playerId, goods, answer);
                 case "testEventSendMail":
                     Mails(player).Add(new JsonObject
                     {
@@ -146,11 +146,10 @@ namespace GameSparks.Core
                 if (user.ContainsKey(kv.Key)) user[kv.Key] = kv.Value?.DeepClone();
         }
 
-        static string EnterCoupon(string code, JsonObject player, JsonObject goods, JsonObject answer)
+        static string EnterCoupon(string code, string id, JsonObject goods, JsonObject answer)
         {
             if (code == null || !coupons.TryGetValue(code, out var coupon)) return "INVALID_COUPON";
             var usedBy = (JsonArray)coupon["usedBy"];
-            string id = players.First(p => p.Value == player).Key;
             if (usedBy.Any(u => u.GetValue<string>() == id)) return "USED_COUPON";
             usedBy.Add(id);
             foreach (var kv in (JsonObject)coupon["request"])

@@ -150,12 +150,14 @@ namespace UnityEngine
         internal static void Triggers()
         {
             var boxes = Colliders().ToList();
+            var min = new Vector3[boxes.Count];
+            var max = new Vector3[boxes.Count];
+            for (int i = 0; i < boxes.Count; i++) boxes[i].Bounds(out min[i], out max[i]);
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                 {
-                    boxes[i].Bounds(out var amin, out var amax);
-                    boxes[j].Bounds(out var bmin, out var bmax);
+                    Vector3 amin = min[i], amax = max[i], bmin = min[j], bmax = max[j];
                     if (amin.x > bmax.x || bmin.x > amax.x || amin.y > bmax.y || bmin.y > amax.y || amin.z > bmax.z || bmin.z > amax.z) continue;
                     now.Add((boxes[i], boxes[j]));
                     if (touching.Contains((boxes[i], boxes[j]))) continue;
