@@ -16,14 +16,12 @@ namespace UnityEngine.Advertisements
         static bool initialized;
         /// <summary>What the next ads report; a host may set it.</summary>
         public static ShowResult result = ShowResult.Finished;
-        public static int shown;
 
         public static bool isSupported { get { return true; } }
         public static void Initialize(string gameId, bool testMode) { initialized = true; }
         public static bool IsReady() { return initialized; }
         public static void Show(string placementId, ShowOptions options)
         {
-            shown++;
             options?.resultCallback?.Invoke(initialized ? result : ShowResult.Failed);
         }
     }

@@ -5,7 +5,6 @@ namespace Firebase.Messaging
 {
     public class TokenReceivedEventArgs : EventArgs
     {
-        public TokenReceivedEventArgs(string token) { Token = token; }
         public string Token { get; }
     }
 

@@ -80,7 +80,6 @@ namespace GameSparks.Core
     {
         protected readonly GSData response;
         protected GSTypedResponse(GSData response) { this.response = response; }
-        public GSData BaseData { get { return response; } }
         public bool HasErrors { get { return response.ContainsKey("error"); } }
         public GSData Errors { get { return response.GetGSData("error"); } }
     }

@@ -48,7 +48,7 @@ namespace GooglePlayGames
 
         public readonly List<(string id, double progress)> progress = new List<(string, double)>();
         public readonly List<(string board, long score)> scores = new List<(string, long)>();
-        public int achievementsShown, leaderboardsShown;
+        public int achievementsShown;
 
         public ILocalUser localUser { get; } = new PlayGamesLocalUser();
 
@@ -69,7 +69,7 @@ namespace GooglePlayGames
             callback(localUser.authenticated);
         }
         public void ShowAchievementsUI() { achievementsShown++; }
-        public void ShowLeaderboardUI() { leaderboardsShown++; }
+        public void ShowLeaderboardUI() { }
     }
 
     /// <summary>Named in the plugin's signatures only.</summary>

@@ -71,7 +71,6 @@ namespace TapjoyUnity
 
         bool ready;
         public readonly string name;
-        public int shows;
 
         TJPlacement(string name) { this.name = name; }
         public static TJPlacement CreatePlacement(string name) { return new TJPlacement(name); }
@@ -86,7 +85,6 @@ namespace TapjoyUnity
         public bool IsContentReady() { return ready; }
         public void ShowContent()
         {
-            shows++;
             OnContentShow?.Invoke(this);
         }
     }

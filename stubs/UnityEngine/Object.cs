@@ -195,10 +195,6 @@ namespace UnityEngine
         {
             Engine.routines.Remove(routine);
         }
-        public void StopAllCoroutines()
-        {
-            Engine.routines.RemoveAll(r => r.owner == this);
-        }
     }
 
     public class Transform : Component, IEnumerable<Transform>

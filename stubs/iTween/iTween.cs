@@ -9,7 +9,7 @@ using UnityEngine;
 public class iTween : MonoBehaviour
 {
     public enum EaseType { linear, easeInOutQuad, easeInOutCubic }
-    public enum LoopType { none, loop, pingPong }
+    public enum LoopType { none }
 
     public bool isRunning = true;
     Hashtable args;
