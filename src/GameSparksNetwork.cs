@@ -203,8 +203,11 @@ namespace GNetworks
                     {
                         PayStone(mail.itemName, mail.howMany);
                     }
+                    // As after one claim: the rows go and the list is rebuilt, whose answer hides the loader.
+                    foreach (var row in GameObject.FindGameObjectsWithTag("post")) Object.Destroy(row);
+                    GameObject.Find("GameManager").GetComponent<Post>().Post_setting();
                 }
-                Popup.instance.Loding_pop();
+                else Popup.instance.Loding_pop();
             });
         }
 

@@ -623,13 +623,11 @@ void LB(){
 
 	void BuyBtn(){
 		for (int i = 0; i < J_Item_btn.Length; i++) {
-			// J_Item_btn has eight entries, so index 7 gets no handler and the i > 8 branch never
-			// runs.
 			if(i < 7){
 				AddOnClickEvent(this,J_Item_btn[i].GetComponent<UIButton>(),"JemBuy",i,typeof(int));
 				AddOnClickEvent(this,B_Itme_btn[i].GetComponent<UIButton>(),"JemBuy",i+8,typeof(int));
 			}
-			else if(i > 8)
+			else
 				AddOnClickEvent(this,J_Item_btn[i].GetComponent<UIButton>(),"JemBuy",i,typeof(int));
 		}
 	}//iets 버튼 할당 

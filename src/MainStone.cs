@@ -142,5 +142,6 @@ public class MainStone : MonoBehaviour {
 	public void RebirthStone()
 	{
 		Stone = 0;
+		MainManager.instance.SetSoulStone(Stone);
 	}
 }

@@ -155,6 +155,7 @@ public class MonManager : MonoBehaviour
         }
         Destroy(king);
         stage = 1;
+        MainManager.instance.SetCurrentStage(stage);
         bg.GetComponent<Changebg>().Rebirthbg();
         stage_index = 1;
         j = 0;

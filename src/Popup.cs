@@ -780,7 +780,8 @@ public class Popup : MonoBehaviour
 
     /// <summary>
     /// Opening saves the user, marks attendance received, grants reward i with code 13 and shows
-    /// the loader. On close, a player still on step "0" is offered the tutorial.
+    /// the loader. A reward due while it is open is claimed too; "ok" closes it, and then a player
+    /// still on step "0" is offered the tutorial.
     /// </summary>
     public void attendance_pop(string i)
     {
@@ -792,6 +793,11 @@ public class Popup : MonoBehaviour
             popbg.SetActive(true);
             attendance.SetActive(true);
             Attendance.instance.received();
+            MainManager.instance.GetReward(i, 13);
+            Loding_pop();
+        }
+        else if (!i.Equals("ok"))
+        {
             MainManager.instance.GetReward(i, 13);
             Loding_pop();
         }
