@@ -8,10 +8,10 @@ using System.Linq;
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum ProductType { Consumable }
+    public enum InitializationFailureReason { }
+    public enum PurchaseFailureReason { PaymentDeclined }
+    public enum PurchaseProcessingResult { Complete }
 
     public static class GooglePlay
     {
@@ -91,7 +91,7 @@ namespace UnityEngine.Purchasing
     [Serializable]
     public class UnifiedReceipt
     {
-        public string Store, TransactionID, Payload;
+        public string Store, Payload;
     }
 
     [Serializable]
@@ -103,9 +103,17 @@ namespace UnityEngine.Purchasing
     public static class UnityPurchasing
     {
         static bool payNext;
+        static readonly Dictionary<string, string> issued = new Dictionary<string, string>();
 
         /// <summary>A test's own call: the next purchase is paid.</summary>
         public static void TestPayNextPurchase() { payNext = true; }
+
+        /// <summary>The store's receipt check, for the backend stand-in: true once for the signature
+        /// and purchase data of a paid purchase this store issued.</summary>
+        internal static bool Redeem(string signature, string json)
+        {
+            return signature != null && issued.TryGetValue(signature, out string paid) && paid == json && issued.Remove(signature);
+        }
 
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
@@ -135,7 +143,8 @@ namespace UnityEngine.Purchasing
                     storeSpecificId = product.id, transactionId = order, orderQueryToken = order, signature = order,
                     json = JsonUtility.ToJson(new GPurchaseData { orderId = order, productId = product.id })
                 };
-                product.receipt = JsonUtility.ToJson(new UnifiedReceipt { Store = GooglePlay.Name, TransactionID = order, Payload = JsonUtility.ToJson(payload) });
+                issued[order] = payload.json;
+                product.receipt = JsonUtility.ToJson(new UnifiedReceipt { Store = GooglePlay.Name, Payload = JsonUtility.ToJson(payload) });
                 listener.ProcessPurchase(new PurchaseEventArgs(product));
             }
         }

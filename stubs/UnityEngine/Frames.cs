@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop. A host (the start example, a test) runs frames with
-// Frames.Run; each frame calls Start, Update, trigger messages, coroutines, then destroys what is
-// due and loads a pending scene. Nothing is drawn.
+// Frames.Run; each frame calls Start, Update, animation events, trigger messages, coroutines, then
+// destroys what is due and loads a pending scene. Nothing is drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +28,7 @@ namespace UnityEngine
             }
             foreach (var mb in Engine.Behaviours().Where(b => b.started).ToList())
                 if (Engine.Live(mb)) Engine.Call(mb, "Update", null);
+            foreach (var animator in Engine.ActiveComponents().OfType<Animator>().ToList()) animator.SendEvents();
             Physics.Triggers();
             foreach (var co in Engine.routines.ToList())
                 if (!co.endOfFrame && co.Ready()) Engine.Step(co);
@@ -303,10 +304,21 @@ namespace UnityEngine
                     else if (v is System.Collections.IList list)
                     {
                         var copy = (System.Collections.IList)Activator.CreateInstance(list.GetType());
-                        foreach (var e in list) copy.Add(e is Object o2 && map.TryGetValue(o2, out var m2) ? m2 : e);
+                        foreach (var e in list) copy.Add(e is Object o2 ? (map.TryGetValue(o2, out var m2) ? m2 : e) : CopyValue(e, map));
                         f.SetValue(c, copy);
                     }
                 }
+        }
+
+        /// <summary>A serialized object in a list (an onClick delegate) is copied by value, its
+        /// references into the copied hierarchy pointing at the copies.</summary>
+        static object CopyValue(object e, Dictionary<Object, Object> map)
+        {
+            if (e == null || e is string || e.GetType().IsValueType) return e;
+            object copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(e, null);
+            foreach (var f in e.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.GetValue(copy) is Object o && map.TryGetValue(o, out var m)) f.SetValue(copy, m);
+            return copy;
         }
 
         internal static void WakeTree(GameObject go)

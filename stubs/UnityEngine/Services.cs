@@ -44,9 +44,8 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
-        public static string lastOpenedURL { get; private set; }
         public static bool quitRequested { get; private set; }
-        public static void OpenURL(string url) { lastOpenedURL = url; }
+        public static void OpenURL(string url) { }
         public static void Quit() { quitRequested = true; }
     }
 
@@ -184,11 +183,24 @@ namespace UnityEngine
         public float normalizedTime;
     }
 
-    /// <summary>No clips are played: every state lasts one second from Play (or from creation).</summary>
+    /// <summary>No clips are played: every state lasts one second from Play (or from creation). The
+    /// clip's events ("seconds:method", as a scene sets them) are sent to the object at their times
+    /// after it is shown.</summary>
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         float started = Time.time;
+        public List<string> events = new List<string>();
+        float shownAt;
+        int seenFrame = -1, sent;
+
+        internal void SendEvents()
+        {
+            if (seenFrame != Frames.frameCount - 1) { shownAt = Time.time; sent = 0; }
+            seenFrame = Frames.frameCount;
+            for (; sent < events.Count && float.Parse(events[sent].Split(':')[0]) <= Time.time - shownAt + 1e-4f; sent++)
+                gameObject.SendMessage(events[sent].Split(':')[1]);
+        }
         public void Play(string stateName) { started = Time.time; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { normalizedTime = Time.time - started }; }
         public void SetInteger(string name, int value) { parameters[name] = value; }

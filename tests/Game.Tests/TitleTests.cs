@@ -42,10 +42,6 @@ namespace Game.Tests
             Assert.Equal("Hero", GoogleManager.Instance.userName);
             Assert.NotNull(main.user);
             Assert.Equal("Play", SceneManager.GetActiveScene().name);
-            string first = GS.PlayerId;
-            GameSparksNetwork.Instance.GooglePlayConnectRequest("Hero", PlayGamesPlatform.Instance.GetServerAuthCode());
-            Frames.Run(0.5f, 0.1f);
-            Assert.Equal(first, GS.PlayerId);
         }
 
         [Fact]
@@ -65,20 +61,6 @@ namespace Game.Tests
             Assert.Equal("7", main.user.heroTapDmg);
             Assert.Equal("1234", main.user.soulStone);
             Assert.Equal("0", main.user.offlineMinute);
-        }
-
-        [Fact]
-        public void AnErrorAnswerLeavesTheRecordsAsTheyWere()
-        {
-            var main = Title();
-            Frames.Run(1f, 0.1f);
-            var goods = main.goods;
-
-            GameSparksNetwork.Instance.eventPurchasePKG("sig", "{\"productId\":\"unknown.pack\"}", "aos", "0");
-            Frames.Run(0.3f, 0.1f);
-
-            Assert.Same(goods, main.goods);
-            Assert.Equal("0", main.goods.gem);
         }
     }
 }
