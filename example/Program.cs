@@ -1,8 +1,15 @@
-// The start: does the engine's part for the title scene and no more. It creates the title scene's
+// The start: does the engine's and the phone's part and no more. It creates the title scene's
 // objects with the game's own classes, runs frames of a tenth of a second for eight simulated
 // seconds, and prints what the game does: GameSparks coming up, the title, sign-in, the data loaded,
-// the switch to "Play" and the periodic save.
+// the switch to "Play" (whose objects PlayScene builds from PlayScene.txt) and the periodic save.
+// Then it reads a player's actions from standard input, one a line, runs frames after each and
+// prints what the screen shows that changed:
+//   tap            a touch on the play field, over no widget
+//   tap PATH       a touch on that object: a button is clicked, anything else (a stone) is touched
+//   back           the back key
+//   wait SECONDS   time passes
 using System;
+using System.Collections.Generic;
 using GameSparks.Core;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -11,6 +18,7 @@ static class Program
 {
     static void Main()
     {
+        PlayScene.LoadOnSwitch();
         var title = new GameObject("Title");
         title.SetActive(false);
         var main = new GameObject("MainManager").AddComponent<MainManager>();
@@ -48,6 +56,74 @@ static class Program
                 var user = GameSparksBackend.Records(player)["user"];
                 if (loaded) Console.WriteLine($"{at} eventSave carried: heroTapDmg {user["heroTapDmg"]}, soulStone {user["soulStone"]}, maxStage {user["maxStage"]}, killMonster {user["killMonster"]}");
             }
+        }
+
+        var screen = Shown();
+        foreach (var item in screen)
+            if (item.Value == "open") Console.WriteLine($"[{Time.time,4:0.0}s] open: {item.Key}");
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] words = line.Trim().Split(' ', 2);
+            if (words[0] == "tap")
+            {
+                if (words.Length == 1) Input.Click(new Vector3(0f, 2f, 0f));
+                else if (!Tap(words[1])) continue;
+            }
+            else if (words[0] == "back") Input.PressKey(KeyCode.Escape);
+            else if (words[0] != "wait" || words.Length == 1 || !float.TryParse(words[1], out _))
+            {
+                Console.WriteLine("tap | tap PATH | back | wait SECONDS");
+                continue;
+            }
+            Frames.Run(0.1f);
+            UICamera.isOverUI = false;
+            Frames.Run(words[0] == "wait" ? float.Parse(words[1]) : 0.4f, 0.1f);
+            var now = Shown();
+            foreach (var item in now)
+            {
+                screen.TryGetValue(item.Key, out string before);
+                if (item.Value == before) continue;
+                if (item.Value == "open" || item.Value == "closed") Console.WriteLine($"[{Time.time,4:0.0}s] {item.Value}: {item.Key}");
+                else Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value}");
+            }
+            screen = now;
+        }
+    }
+
+    /// <summary>A touch on a shown object: NGUI's click on a button, else a touch where it is, on the UI.</summary>
+    static bool Tap(string path)
+    {
+        var go = GameObject.Find(path);
+        if (go == null) Console.WriteLine($"nothing shown at {path}");
+        else if (go.GetComponent<UIButton>() != null) go.SendMessage("OnClick");
+        else
+        {
+            UICamera.isOverUI = true;
+            Input.Click(go.transform.position);
+        }
+        return go != null;
+    }
+
+    /// <summary>What the Play screen shows: each label's text, and whether each popup and panel is open.</summary>
+    static Dictionary<string, string> Shown()
+    {
+        var shown = new Dictionary<string, string>();
+        if (PlayScene.Objects == null) return shown;
+        foreach (var entry in PlayScene.Objects)
+            if (!entry.Key.Contains("/") && entry.Value != null && entry.Value.activeInHierarchy) Walk(entry.Value.transform, entry.Key, shown);
+        return shown;
+    }
+
+    static void Walk(Transform t, string path, Dictionary<string, string> shown)
+    {
+        var label = t.GetComponent<UILabel>();
+        if (label != null) shown[path] = label.text;
+        foreach (Transform child in t)
+        {
+            string at = path + "/" + child.name;
+            if (path == "popup" || path == "Menu" || path == "Loding" || path == "end_pop") shown[at] = child.gameObject.activeSelf ? "open" : "closed";
+            if (child.gameObject.activeSelf) Walk(child, at, shown);
         }
     }
 }

@@ -121,63 +121,80 @@ namespace Game.Tests
             Assert.Equal(2, grid.childCount);
             Assert.False(Overlay);
 
-            scene["GameManager"].GetComponent<Post>().GetAllItem();
+            scene["popup/post_popup/all"].GetComponent<UIButton>().OnClick();
             Frames.Run(0.3f, 0.1f);
             Assert.Equal("9000", MainManager.instance.goods.heroAutoAttackTime);
             Assert.Equal("5000", MainManager.instance.user.soulStone);
             Assert.Empty(Records["mail"]["mailList"].AsArray());
-            Assert.False(Overlay);
-
-            grid.GetChild(1).Find("btn").GetComponent<UIButton>().OnClick();
-            Frames.Run(0.3f, 0.1f);
-            Assert.Equal("5000", MainManager.instance.user.soulStone);
+            Assert.Equal(0, grid.childCount);
             Assert.False(Overlay);
         }
 
         [Fact]
-        public void AchievementClaimRaisesTheTierPaysGemsAndRecalculatesTheTarget()
+        public void KillsSavedReachATierAndTheDailyChallengeWhoseRewardsArePaidOnce()
         {
-            var scene = Play(records => records["chal"]["killMonster"] = "1");
+            Play();
+            Achievements.instance.Achievements_num[0] = 1000;
+            Frames.Run(3f, 0.1f);
+            var scene = Reload();
             var row = scene["popup/achievements_popup/Scroll View/Grid/achievements1"];
+            var daily = scene["popup/achievements_popup/one_day1/btn_on"];
             Assert.True(row.transform.Find("btn_on").gameObject.activeSelf);
+            Assert.True(daily.activeSelf);
             Assert.Equal(1000f, Achievements.instance.Achievements_max[0]);
 
-            Popup.instance.achievements_pop();
+            scene["UI Root/achievements"].GetComponent<UIButton>().OnClick();
             row.transform.Find("btn_on").GetComponent<UIButton>().OnClick();
             Assert.True(Overlay);
             Frames.Run(0.3f, 0.1f);
-
             Assert.Equal("1", MainManager.instance.chal.killMonsterReward);
             Assert.Equal("100", MainManager.instance.goods.gem);
             Assert.False(Overlay);
             Assert.False(row.transform.Find("btn_on").gameObject.activeSelf);
             Assert.Equal(6000f, Achievements.instance.Achievements_max[0]);
+
+            daily.GetComponent<UIButton>().OnClick();
+            Frames.Run(0.3f, 0.1f);
+            Assert.Equal("received", MainManager.instance.chal.dailyChal1Status);
+            Assert.Equal("250", MainManager.instance.goods.gem);
+
+            MainManager.instance.GetReward("killMonsterReward", 13);
+            Frames.Run(0.3f, 0.1f);
+            Assert.Equal("1", Records["chal"]["killMonsterReward"].ToString());
+            Assert.Equal("250", Records["goods"]["gem"].ToString());
         }
 
         static readonly string[] Days = { "sunday", "monday", "tuesday", "wednesday", "thursday", "friday", "saturday" };
 
         [Fact]
-        public void AttendanceClaimsTodayAndMarksTheRightSlots()
+        public void TheFirstLoadOnTheSeventhDayClaimsTodayAndTheMilestoneOnceAndMarksTheirSlots()
         {
             int today = (int)DateTime.Now.DayOfWeek, yesterday = (today + 6) % 7;
             var scene = Play(records =>
             {
-                records["chal"][Days[today] + "Reward"] = "done";
+                records["chal"]["howManyDays"] = "6";
                 records["chal"][Days[yesterday] + "Reward"] = "received";
-                records["chal"]["howManyDays"] = "7";
-                records["chal"]["reward7Reward"] = "done";
-            });
+            }, firstLoadToday: true);
             string board = "popup/attendance_popup/today_attendane/";
             Frames.Run(1f, 0.1f);
 
+            var day = Records[Days[today]];
+            string gems = (70 + (day["reward"].ToString() == "gem" ? int.Parse(day["num"].ToString()) : 0)).ToString();
             Assert.Equal("received", typeof(chal).GetProperty(Days[today] + "Reward").GetValue(MainManager.instance.chal));
+            Assert.Equal("received", MainManager.instance.chal.reward7Reward);
+            Assert.Equal(gems, MainManager.instance.goods.gem);
+            Assert.True(scene["popup/attendance_popup"].activeSelf);
             Assert.True(scene[board + ((today + 6) % 7 + 1) + "/check"].activeSelf);
             Assert.True(scene[board + ((yesterday + 6) % 7 + 1) + "/check"].activeSelf);
             Assert.Equal(2, Enumerable.Range(1, 7).Count(i => scene[board + i + "/check"].activeSelf));
+            Assert.True(scene["popup/attendance_popup/howManyDays_attendane/1/check"].activeSelf);
             Assert.Equal("100", Text(scene[board + "4/num"]));
             Assert.Equal("shop_jewel_01", scene[board + "4/icon"].GetComponent<UISprite>().spriteName);
-            Assert.True(scene["GameManager/SoundOn"].activeSelf);
             Assert.False(Overlay);
+
+            MainManager.instance.GetReward(Days[today] + "Reward", 13);
+            Frames.Run(0.3f, 0.1f);
+            Assert.Equal(gems, Records["goods"]["gem"].ToString());
         }
 
         [Fact]
@@ -218,7 +235,22 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TutorialStepsFiveAndSixSaveAndSkippingSavesSkip()
+        public void ANewPlayerIsOfferedTheTutorialOnClosingAttendanceAndMaySkipIt()
+        {
+            var scene = Play(firstLoadToday: true);
+            Frames.Run(1f, 0.1f);
+
+            scene["popup/attendance_popup/ok"].GetComponent<UIButton>().OnClick();
+            Assert.False(scene["popup/attendance_popup"].activeSelf);
+            Assert.True(scene["popup/tutorial_popup"].activeSelf);
+            scene["popup/tutorial_popup/no"].GetComponent<UIButton>().OnClick();
+            Frames.Run(0.1f);
+
+            Assert.Equal("skip", Records["step"]["step"].ToString());
+        }
+
+        [Fact]
+        public void TutorialStepsFiveAndSixSave()
         {
             var scene = Play(records =>
             {
@@ -236,10 +268,6 @@ namespace Game.Tests
             scene["popup/achievements_popup/Scroll View/Grid/achievements1/btn_on"].GetComponent<UIButton>().OnClick();
             Frames.Run(0.3f, 0.1f);
             Assert.Equal("doen", Records["step"]["step"].ToString());
-
-            Popup.instance.tutorial_No();
-            Frames.Run(0.1f);
-            Assert.Equal("skip", Records["step"]["step"].ToString());
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Reflection;
 using GooglePlayGames;
 using TapjoyUnity;
 using UnityEngine;
@@ -33,11 +34,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void GemPurchaseGrantsNothingUnpaidAndThePackageWhenATestPays()
+        public void PurchasesGrantNothingUnpaidAndTheirPackageOnceWhenATestPays()
         {
             var scene = Play();
+            foreach (string tab in new[] { "GameManager/btnoff_4", "GameManager/btnoff_8" }) scene[tab].GetComponent<UIButton>().OnClick();
             var gemPack = scene["Menu/bg5/jam_scroll_view/Grid/shop1/btn"].GetComponent<UIButton>();
-            scene["GameManager"].GetComponent<menu>().shop_tap();
 
             gemPack.OnClick();
             gemPack.OnClick();
@@ -49,6 +50,23 @@ namespace Game.Tests
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("1000", MainManager.instance.goods.gem);
             Assert.Contains(IAP.IAPManager.kProductIDConsumable[0], Tapjoy.tracked);
+
+            UnityPurchasing.TestPayNextPurchase();
+            scene["Menu/bg5/jam_scroll_view/Grid/shop8/btn"].GetComponent<UIButton>().OnClick();
+            Frames.Run(0.2f, 0.1f);
+            Assert.Equal((30 * 24 * 3600).ToString(), MainManager.instance.goods.skipTime);
+
+            scene["GameManager/btnoff_9"].GetComponent<UIButton>().OnClick();
+            UnityPurchasing.TestPayNextPurchase();
+            scene["Menu/bg5/bundle_scroll_view/Grid/shop5/btn"].GetComponent<UIButton>().OnClick();
+            Frames.Run(0.2f, 0.1f);
+            Assert.Equal("13000", MainManager.instance.goods.gem);
+
+            var store = (IStoreController)typeof(IAP.IAPManager).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var paid = JsonUtility.FromJson<UnityChannelPurchaseReceipt>(JsonUtility.FromJson<UnifiedReceipt>(store.products.WithID(IAP.IAPManager.kProductIDConsumable[12]).receipt).Payload);
+            GNetworks.GameSparksNetwork.Instance.eventPurchasePKG(paid.signature, paid.json, "aos", "0");
+            Frames.Run(0.2f, 0.1f);
+            Assert.Equal("13000", Records["goods"]["gem"].ToString());
         }
 
         [Fact]

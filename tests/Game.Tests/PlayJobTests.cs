@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -13,12 +14,13 @@ namespace Game.Tests
             Frames.Run(0.05f);
         }
 
-        /// <summary>A still collider away from the monsters, to tap on.</summary>
-        static Vector3 Ground()
+        /// <summary>A point of the play field, over the ground and away from the monsters.</summary>
+        static readonly Vector3 Field = new Vector3(0, 2, 0);
+
+        static void Click(Dictionary<string, GameObject> scene, string button)
         {
-            var ground = new GameObject("ground").AddComponent<BoxCollider>();
-            ground.transform.position = new Vector3(20, 0, 0);
-            return ground.transform.position;
+            scene[button].GetComponent<UIButton>().OnClick();
+            Frames.Run(0.1f);
         }
 
         static double Stones { get { return double.Parse(MainManager.instance.user.soulStone); } }
@@ -81,13 +83,12 @@ namespace Game.Tests
         {
             Play();
             var touch = GameObject.Find("ClickManager").GetComponent<Touchevent>();
-            var ground = Ground();
-            for (int i = 0; i < 11; i++) Tap(ground);
+            for (int i = 0; i < 11; i++) Tap(Field);
             Assert.True(touch.fever);
 
             Frames.Run(5.5f, 0.1f);
             Assert.Equal(1, Achievements.instance.Achievements_num[8]);
-            Tap(ground);
+            Tap(Field);
             Assert.NotEmpty(GameObject.FindGameObjectsWithTag("feve_stone"));
 
             Frames.Run(11f, 0.1f);
@@ -217,9 +218,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ABoosterWithTimeLeftRunsOnAndEndsOnTime()
+        public void ABoosterLoadedAgainRunsForWhatWasLeftAndEndsOnTime()
         {
-            Play(records => records["goods"]["heroAttackPowerUpTime"] = "3");
+            Play(records =>
+            {
+                records["goods"]["heroAttackPowerUpTime"] = "30";
+                records["goodsAt"] = DateTime.Now.AddSeconds(-27).ToBinary();
+            });
             var skills = Skill_Item_Cool.instance;
             Assert.True(skills.timecheck[4]);
             Assert.Equal(2, Hero.instance.item2);
@@ -234,7 +239,7 @@ namespace Game.Tests
         [Fact]
         public void HiringACompanionSpendsStonesAndItsAttacksHurtTheMonsters()
         {
-            Play(records => records["user"]["soulStone"] = "1000");
+            var scene = Play(records => records["user"]["soulStone"] = "1000");
             var party = Party.instance;
             Frames.Run(0.1f);
 
@@ -255,12 +260,12 @@ namespace Game.Tests
             Assert.True(front.hp < 18);
 
             Assert.Equal("1", MainManager.instance.user.col1Party);
-            party.partyLeave(0);
-            Frames.Run(0.1f);
+            Click(scene, "GameManager/btnoff_1");
+            Click(scene, "GameManager/btnoff_6");
+            Click(scene, "Menu/bg2/party_scroll_View/Grid1/col_bg1");
             Assert.Null(GameObject.Find("colleague1(Clone)"));
             Assert.Equal("0", MainManager.instance.user.col1Party);
-            party.partyAttend(0);
-            Frames.Run(0.1f);
+            Click(scene, "Menu/bg2/party_scroll_View/Grid1/col_bg1");
             Assert.NotNull(GameObject.Find("colleague1(Clone)"));
             Assert.Equal("1", MainManager.instance.user.col1Party);
         }
@@ -299,10 +304,9 @@ namespace Game.Tests
 
             Party.instance.Rebirth();
             Assert.True(scene["Rebirth/rebirth_effect"].activeSelf);
-            var animation = scene["Rebirth/rebirth_effect"].GetComponent<rebirth_animation>();
-            animation.frame1();
-            animation.frame44_start();
-            Frames.Run(0.1f);
+            Frames.Run(1.4f, 0.1f);
+            Assert.Equal("0", MainManager.instance.user.rebornNum);
+            Frames.Run(0.2f, 0.1f);
 
             Assert.Equal("1", MainManager.instance.user.rebornNum);
             Assert.Equal(0, MainStone.instance.Stone);
@@ -311,6 +315,9 @@ namespace Game.Tests
             Assert.Equal("4", MainManager.instance.user.statPoint);
             Assert.Equal("4", MainManager.instance.user.skillPoint);
             Assert.False(scene["Rebirth/rebirth_effect"].activeSelf);
+            Frames.Run(3f, 0.1f);
+            Assert.Equal("0", Records["user"]["soulStone"].ToString());
+            Assert.Equal("1", Records["user"]["currentStage"].ToString());
         }
 
         [Fact]
@@ -365,9 +372,17 @@ namespace Game.Tests
         {
             var scene = Play();
             var bg = scene["interface/mon/bg"].GetComponent<Changebg>();
-            Assert.Equal(1, bg.bg.Count(b => b.activeSelf));
-            bg.bgcheck();
-            Assert.Equal(1, bg.bg.Count(b => b.activeSelf));
+            var picked = new HashSet<GameObject>();
+            for (int stage = 0; stage < 30; stage++)
+            {
+                bg.bgcheck();
+                Assert.Equal(1, bg.bg.Count(b => b.activeSelf));
+                picked.Add(bg.bg.Single(b => b.activeSelf));
+            }
+            Assert.True(picked.Count > 1);
+            if (bg.bg[0].activeSelf) bg.bgcheck();
+            bg.Rebirthbg();
+            Assert.Equal(new[] { bg.bg[0] }, bg.bg.Where(b => b.activeSelf));
 
             var strip = new GameObject("strip").AddComponent<backgroundScroll>();
             strip.transform.localPosition = new Vector3(-3500f, 0, 0);
@@ -382,7 +397,7 @@ namespace Game.Tests
             Frames.Run(2f, 0.05f);
             Assert.False(camera.Shaking);
 
-            Tap(Ground());
+            Tap(Field);
             Assert.NotNull(GameObject.Find("tocuhEffect(Clone)"));
             Frames.Run(0.3f, 0.1f);
             Assert.Null(GameObject.Find("tocuhEffect(Clone)"));
@@ -401,19 +416,16 @@ namespace Game.Tests
         public void TheWingBoxFliesItsPathAndATapOpensTheAdsPopup()
         {
             var scene = Play();
-            var prefab = scene["wing_box"].GetComponent<iTweenPath>();
-            prefab.pathName = "wing_box1_s1";
-            prefab.nodes.AddRange(new[] { new Vector3(-5, 3, 0), new Vector3(5, 3, 0) });
             DropStone.instance.wingbox_time = 0;
             Frames.Run(0.1f);
             var box = GameObject.Find("wing_box(Clone)");
             Assert.NotNull(box);
 
             Frames.Run(3.5f, 0.1f);
-            Assert.Equal(3, box.transform.position.y, 1);
-            Assert.InRange(box.transform.position.x, -4.9f, 4.9f);
+            Assert.InRange(box.transform.position.y, 4f, 4.5f);
+            Assert.InRange(box.transform.position.x, -5.9f, 5.9f);
 
-            box.GetComponent<WingBox>().boxCheck();
+            box.GetComponent<UIButton>().OnClick();
             Frames.Run(4.5f, 0.1f);
             Assert.True(scene["popup/ads_popup"].activeSelf);
             Assert.Null(GameObject.Find("wing_box(Clone)"));

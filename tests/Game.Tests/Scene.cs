@@ -16,6 +16,11 @@ namespace Game.Tests
     /// <summary>Each test starts from an empty scene, a new backend and no input.</summary>
     public abstract class Scene
     {
+        static Scene()
+        {
+            PlayScene.LoadOnSwitch();
+        }
+
         protected Scene()
         {
             Frames.Reset();
@@ -43,24 +48,25 @@ namespace Game.Tests
         /// <summary>Whether the loading overlay is up.</summary>
         protected static bool Overlay { get { return GameObject.Find("Loding").transform.Find("bg").gameObject.activeSelf; } }
 
-        /// <summary>Signs in through the title scene (with the backend's records first set up, when
-        /// asked), then loads the "Play" scene's objects and runs their first frame.</summary>
-        protected static Dictionary<string, GameObject> Play(Action<JsonObject> records = null)
+        /// <summary>Signs in through the title scene, with the backend's records set up as asked
+        /// before they load, and runs the "Play" scene the game switches to. Unless it is the
+        /// player's first load of the day, the player has been in today already.</summary>
+        protected static Dictionary<string, GameObject> Play(Action<JsonObject> records = null, bool firstLoadToday = false)
         {
             Title();
+            while (GS.PlayerId == null) Frames.Run(0.1f);
+            if (!firstLoadToday) Records["loadedOn"] = DateTime.Today.ToString("yyyy-MM-dd");
+            records?.Invoke(Records);
             Frames.Run(1f, 0.1f);
-            if (records != null)
-            {
-                records(Records);
-                if (GoogleManager.Instance.Authenticated)
-                    GameSparksNetwork.Instance.GooglePlayConnectRequest(GoogleManager.Instance.userName, PlayGamesPlatform.Instance.GetServerAuthCode());
-                else
-                    GameSparksNetwork.Instance.Login();
-                Frames.Run(0.5f, 0.1f);
-            }
-            var scene = PlayScene.Build();
-            Frames.Run(0.1f);
-            return scene;
+            return PlayScene.Objects;
+        }
+
+        /// <summary>Loads the player's records again, as a new start does, and the "Play" scene with them.</summary>
+        protected static Dictionary<string, GameObject> Reload()
+        {
+            GameSparksNetwork.Instance.Login();
+            Frames.Run(1f, 0.1f);
+            return PlayScene.Objects;
         }
 
         /// <summary>Signs another device in, sets up its records, and signs this one back in.</summary>
