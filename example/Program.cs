@@ -60,7 +60,7 @@ static class Program
 
         var screen = Shown();
         foreach (var item in screen)
-            if (item.Value == "open") Console.WriteLine($"[{Time.time,4:0.0}s] open: {item.Key}");
+            if (item.Value.text == "open") Console.WriteLine($"[{Time.time,4:0.0}s] open: {item.Key}");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -82,10 +82,10 @@ static class Program
             var now = Shown();
             foreach (var item in now)
             {
-                screen.TryGetValue(item.Key, out string before);
-                if (item.Value == before) continue;
-                if (item.Value == "open" || item.Value == "closed") Console.WriteLine($"[{Time.time,4:0.0}s] {item.Value}: {item.Key}");
-                else Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value}");
+                screen.TryGetValue(item.Key, out var before);
+                if (item.Value.text == before.text || !item.Value.shown) continue;
+                if (item.Value.text == "open" || item.Value.text == "closed") Console.WriteLine($"[{Time.time,4:0.0}s] {item.Value.text}: {item.Key}");
+                else Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value.text}");
             }
             screen = now;
         }
@@ -105,25 +105,26 @@ static class Program
         return go != null;
     }
 
-    /// <summary>What the Play screen shows: each label's text, and whether each popup and panel is open.</summary>
-    static Dictionary<string, string> Shown()
+    /// <summary>What the Play screen holds: each label's text and whether it is shown, and whether
+    /// each popup and panel is open.</summary>
+    static Dictionary<string, (string text, bool shown)> Shown()
     {
-        var shown = new Dictionary<string, string>();
+        var shown = new Dictionary<string, (string, bool)>();
         if (PlayScene.Objects == null) return shown;
         foreach (var entry in PlayScene.Objects)
             if (!entry.Key.Contains("/") && entry.Value != null && entry.Value.activeInHierarchy) Walk(entry.Value.transform, entry.Key, shown);
         return shown;
     }
 
-    static void Walk(Transform t, string path, Dictionary<string, string> shown)
+    static void Walk(Transform t, string path, Dictionary<string, (string, bool)> shown)
     {
         var label = t.GetComponent<UILabel>();
-        if (label != null) shown[path] = label.text;
+        if (label != null) shown[path] = (label.text, t.gameObject.activeInHierarchy);
         foreach (Transform child in t)
         {
             string at = path + "/" + child.name;
-            if (path == "popup" || path == "Menu" || path == "Loding" || path == "end_pop") shown[at] = child.gameObject.activeSelf ? "open" : "closed";
-            if (child.gameObject.activeSelf) Walk(child, at, shown);
+            if (path == "popup" || path == "Menu" || path == "Loding" || path == "end_pop") shown[at] = (child.gameObject.activeSelf ? "open" : "closed", true);
+            Walk(child, at, shown);
         }
     }
 }

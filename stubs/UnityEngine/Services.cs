@@ -31,7 +31,6 @@ namespace UnityEngine
 
         public static void Click(Vector3 position, int button = 0) { mousePosition = position; buttonsDown.Add(button); }
         public static void PressKey(KeyCode key) { keys.Add(key); }
-        public static void AddTouch(Touch touch) { touches.Add(touch); }
 
         public static bool GetMouseButtonDown(int button) { return buttonsDown.Contains(button); }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
