@@ -3,7 +3,7 @@
 // seconds, and prints what the game does: GameSparks coming up, the title, sign-in, the data loaded,
 // the switch to "Play" (whose objects PlayScene builds from PlayScene.txt) and the periodic save.
 // Then it reads a player's actions from standard input, one a line, runs frames after each and
-// prints what the screen shows that changed:
+// prints what the screen shows that changed, until the input ends or the game quits:
 //   tap            a touch on the play field, over no widget
 //   tap PATH       a touch on that object: a button is clicked, anything else (a stone) is touched
 //   back           the back key
@@ -78,7 +78,7 @@ static class Program
             }
             Frames.Run(0.1f);
             UICamera.isOverUI = false;
-            Frames.Run(words[0] == "wait" ? float.Parse(words[1]) : 0.4f, 0.1f);
+            Frames.Run(words[0] == "wait" ? float.Parse(words[1]) : 0.1f, 0.1f);
             var now = Shown();
             foreach (var item in now)
             {
@@ -88,6 +88,7 @@ static class Program
                 else Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value.text}");
             }
             screen = now;
+            if (Application.quitRequested) break;
         }
     }
 
@@ -123,7 +124,7 @@ static class Program
         foreach (Transform child in t)
         {
             string at = path + "/" + child.name;
-            if (path == "popup" || path == "Menu" || path == "Loding" || path == "end_pop") shown[at] = (child.gameObject.activeSelf ? "open" : "closed", true);
+            if (path == "popup" || path == "Menu" || path == "Loding" || path == "end_pop" || path == "tutorial/tooltips") shown[at] = (child.gameObject.activeSelf ? "open" : "closed", true);
             Walk(child, at, shown);
         }
     }
