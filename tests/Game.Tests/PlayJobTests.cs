@@ -380,7 +380,7 @@ namespace Game.Tests
                 picked.Add(bg.bg.Single(b => b.activeSelf));
             }
             Assert.True(picked.Count > 1);
-            if (bg.bg[0].activeSelf) bg.bgcheck();
+            while (bg.bg[0].activeSelf) bg.bgcheck();
             bg.Rebirthbg();
             Assert.Equal(new[] { bg.bg[0] }, bg.bg.Where(b => b.activeSelf));
 
