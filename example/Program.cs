@@ -65,20 +65,21 @@ static class Program
         while ((line = Console.ReadLine()) != null)
         {
             string[] words = line.Trim().Split(' ', 2);
+            float seconds = 0.1f;
             if (words[0] == "tap")
             {
                 if (words.Length == 1) Input.Click(new Vector3(0f, 2f, 0f));
                 else if (!Tap(words[1])) continue;
             }
             else if (words[0] == "back") Input.PressKey(KeyCode.Escape);
-            else if (words[0] != "wait" || words.Length == 1 || !float.TryParse(words[1], out _))
+            else if (words[0] != "wait" || words.Length == 1 || !float.TryParse(words[1], out seconds))
             {
                 Console.WriteLine("tap | tap PATH | back | wait SECONDS");
                 continue;
             }
             Frames.Run(0.1f);
             UICamera.isOverUI = false;
-            Frames.Run(words[0] == "wait" ? float.Parse(words[1]) : 0.1f, 0.1f);
+            Frames.Run(seconds, 0.1f);
             var now = Shown();
             foreach (var item in now)
             {

@@ -111,6 +111,7 @@ namespace UnityEngine
         internal static readonly List<(Object obj, float at)> destroyQueue = new List<(Object, float)>();
         internal static string pendingLoad;
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
         internal static IEnumerable<Component> ActiveComponents()
         {
@@ -273,10 +274,9 @@ namespace UnityEngine
             go.transform.localPosition = src.transform.localPosition;
             go.transform.localRotation = src.transform.localRotation;
             go.transform.localScale = src.transform.localScale;
-            var clone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (var c in src.components.Where(c => !(c is Transform) && !c.destroyed))
             {
-                var copy = (Component)clone.Invoke(c, null);
+                var copy = (Component)memberwiseClone.Invoke(c, null);
                 if (copy is MonoBehaviour mb) { mb.awoken = false; mb.started = false; }
                 go.Attach(copy);
                 map[c] = copy;
@@ -315,7 +315,7 @@ namespace UnityEngine
         static object CopyValue(object e, Dictionary<Object, Object> map)
         {
             if (e == null || e is string || e.GetType().IsValueType) return e;
-            object copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(e, null);
+            object copy = memberwiseClone.Invoke(e, null);
             foreach (var f in e.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 if (f.GetValue(copy) is Object o && map.TryGetValue(o, out var m)) f.SetValue(copy, m);
             return copy;
