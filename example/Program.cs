@@ -3,9 +3,10 @@
 // seconds, and prints what the game does: GameSparks coming up, the title, sign-in, the data loaded,
 // the switch to "Play" (whose objects PlayScene builds from PlayScene.txt) and the periodic save.
 // Then it reads a player's actions from standard input, one a line, runs frames after each and
-// prints what the screen shows that changed, until the input ends or the game quits:
+// prints what the screen shows that changed or newly shows, until the input ends or the game quits:
 //   tap            a touch on the play field, over no widget
 //   tap PATH       a touch on that object: a button is clicked, anything else (a stone) is touched
+//   type PATH TEXT the text typed into the input box at PATH, which runs its change event
 //   back           the back key
 //   wait SECONDS   time passes
 using System;
@@ -71,10 +72,14 @@ static class Program
                 if (words.Length == 1) Input.Click(new Vector3(0f, 2f, 0f));
                 else if (!Tap(words[1])) continue;
             }
+            else if (words[0] == "type" && words.Length > 1 && words[1].Contains(' '))
+            {
+                if (!Type(words[1].Substring(0, words[1].LastIndexOf(' ')), words[1].Substring(words[1].LastIndexOf(' ') + 1))) continue;
+            }
             else if (words[0] == "back") Input.PressKey(KeyCode.Escape);
             else if (words[0] != "wait" || words.Length == 1 || !float.TryParse(words[1], out seconds))
             {
-                Console.WriteLine("tap | tap PATH | back | wait SECONDS");
+                Console.WriteLine("tap | tap PATH | type PATH TEXT | back | wait SECONDS");
                 continue;
             }
             Frames.Run(0.1f);
@@ -84,12 +89,16 @@ static class Program
             foreach (var item in now)
             {
                 screen.TryGetValue(item.Key, out var before);
-                if (item.Value.text == before.text || !item.Value.shown) continue;
+                if (!item.Value.shown || (item.Value.text == before.text && before.shown)) continue;
                 if (item.Value.text == "open" || item.Value.text == "closed") Console.WriteLine($"[{Time.time,4:0.0}s] {item.Value.text}: {item.Key}");
                 else Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value.text}");
             }
             screen = now;
-            if (Application.quitRequested) break;
+            if (Application.quitRequested)
+            {
+                Console.WriteLine($"[{Time.time,4:0.0}s] the game quit");
+                break;
+            }
         }
     }
 
@@ -105,6 +114,19 @@ static class Program
             Input.Click(go.transform.position);
         }
         return go != null;
+    }
+
+    /// <summary>Typing into a shown input box: its label takes the text and its change event runs, as NGUI's does.</summary>
+    static bool Type(string path, string text)
+    {
+        var input = GameObject.Find(path)?.GetComponent<UIInput>();
+        if (input == null) Console.WriteLine($"no input box shown at {path}");
+        else
+        {
+            input.label.text = text;
+            EventDelegate.Execute(input.onChange);
+        }
+        return input != null;
     }
 
     /// <summary>What the Play screen holds: each label's text and whether it is shown, and whether

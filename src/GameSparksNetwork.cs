@@ -119,7 +119,13 @@ namespace GNetworks
 
         public void saveUserStatus(User user)
         {
-            Fill(new LogEventRequest_eventSave(), user).Send(null);
+            Fill(new LogEventRequest_eventSave(), user).Send((response) =>
+            {
+                if (!response.HasErrors)
+                {
+                    MainManager.instance.setchal(Read<chal>(response, "chal"));
+                }
+            });
         }
 
         public void NickName_Chack(string name)

@@ -4,7 +4,7 @@
 // which also holds the balance data, prices, booster length, reward amounts and packages. Besides
 // what each event's keys say, it decides what the server decides: a player's first load of a day
 // counts an attendance day and picks two daily challenges; a save raises the achievement tiers the
-// counters reach; only a due reward and a receipt the billing stand-in issued are paid; boosters
+// counters reach and answers with them; only a due reward and a receipt the billing stand-in issued are paid; boosters
 // and skip time count down in real time. An event it does not know answers with an error.
 using System;
 using System.Collections.Generic;
@@ -93,6 +93,7 @@ namespace GameSparks.Core
                     Reached(user, chal);
                     player["savedAt"] = DateTime.Now.ToBinary();
                     player["saved"] = true;
+                    answer["chal"] = chal.DeepClone();
                     return null;
                 case "eventSaveTutStep":
                     Rec(player, "step")["step"] = Text(request, "step");

@@ -1,6 +1,7 @@
 // Stand-in for the NGUI UI kit: widgets hold their text, sprite and values without drawing;
-// UIButton runs its onClick list when clicked; tweens move their value from "from" to "to" over
-// their duration in the frames the host runs; EventDelegate calls its target's method by name.
+// UIButton runs its onClick list when clicked, UIInput its onChange list when typed into; tweens
+// move their value from "from" to "to" over their duration in the frames the host runs;
+// EventDelegate calls its target's method by name.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +34,8 @@ public class UI2DSprite : UIWidget { }
 public class UIInput : MonoBehaviour
 {
     public UILabel label;
+    /// <summary>Run when the text is changed: the host runs it after typing into the label.</summary>
+    public List<EventDelegate> onChange = new List<EventDelegate>();
 }
 
 public class UISlider : MonoBehaviour

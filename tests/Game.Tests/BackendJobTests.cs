@@ -10,6 +10,7 @@ namespace Game.Tests
     public class BackendJobTests : Scene
     {
         static string Text(GameObject go) { return go.GetComponent<UILabel>().text; }
+        static void Type(UIInput input, string text) { input.label.text = text; EventDelegate.Execute(input.onChange); }
 
         [Fact]
         public void GoogleSignInButtonConnectsThePlayerAndLoadsTheirData()
@@ -31,12 +32,11 @@ namespace Game.Tests
         {
             var scene = Play();
             OtherPlayer(records => records["user"]["heroNickName"] = "Taken");
-            var input = scene["GameManager/NicknameBox"].GetComponent<UIInput>();
+            var input = scene["popup/nickname_popup/NicknameBox"].GetComponent<UIInput>();
             Popup.instance.hero_pop();
             Popup.instance.hero_pop();
 
-            input.label.text = "Taken";
-            Nickname.instance.getNick();
+            Type(input, "Taken");
             Nickname.instance.Nick_Check();
             Assert.True(Overlay);
             Frames.Run(0.2f, 0.1f);
@@ -44,8 +44,7 @@ namespace Game.Tests
             Assert.Equal("", MainManager.instance.user.heroNickName);
             Assert.False(Overlay);
 
-            input.label.text = "Hero";
-            Nickname.instance.getNick();
+            Type(input, "Hero");
             Nickname.instance.Nick_Check();
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("Hero", MainManager.instance.user.heroNickName);
@@ -55,8 +54,7 @@ namespace Game.Tests
             Assert.False(Overlay);
             Assert.True(Tutorial.instance.nick_Name);
 
-            input.label.text = "NineChars";
-            Nickname.instance.getNick();
+            Type(input, "NineChars");
             Assert.Equal("입력값을 넘었습니다.", input.label.text);
         }
 
@@ -66,11 +64,10 @@ namespace Game.Tests
             var scene = Play();
             new LogEventRequest_eventCreateCoupon().Set_couponCode("SPRING").Set_gem("300").Set_heroAutoAttack("2").Send(null);
             Frames.Run(0.1f);
-            var input = scene["GameManager/CoponBox"].GetComponent<UIInput>();
+            var input = scene["popup/coupon_popup/CoponBox"].GetComponent<UIInput>();
             var copon = scene["GameManager"].GetComponent<Copon>();
 
-            input.label.text = "SPRING";
-            copon.GetCopon();
+            Type(input, "SPRING");
             copon.Copon_Check();
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("300", MainManager.instance.goods.gem);
@@ -83,15 +80,13 @@ namespace Game.Tests
             Assert.True(scene["Loding/alarm_popup"].activeSelf);
             Assert.Equal("300", MainManager.instance.goods.gem);
 
-            input.label.text = "NOPE";
-            copon.GetCopon();
+            Type(input, "NOPE");
             copon.Copon_Check();
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("INVALID_COUPON", Popup.instance.alarm_content.text);
             Assert.False(Overlay);
 
-            input.label.text = "THIRTEENCHARS";
-            copon.GetCopon();
+            Type(input, "THIRTEENCHARS");
             Assert.Equal("입력값을 넘었습니다.", input.label.text);
         }
 
@@ -133,10 +128,9 @@ namespace Game.Tests
         [Fact]
         public void KillsSavedReachATierAndTheDailyChallengeWhoseRewardsArePaidOnce()
         {
-            Play();
+            var scene = Play();
             Achievements.instance.Achievements_num[0] = 1000;
-            Frames.Run(3f, 0.1f);
-            var scene = Reload();
+            Frames.Run(3.2f, 0.1f);
             var row = scene["popup/achievements_popup/Scroll View/Grid/achievements1"];
             var daily = scene["popup/achievements_popup/one_day1/btn_on"];
             Assert.True(row.transform.Find("btn_on").gameObject.activeSelf);
@@ -280,8 +274,7 @@ namespace Game.Tests
             Frames.Run(0.1f);
             Popup.instance.hero_pop();
             Frames.Run(0.1f);
-            scene["GameManager/NicknameBox"].GetComponent<UIInput>().label.text = "Hero";
-            Nickname.instance.getNick();
+            Type(scene["popup/nickname_popup/NicknameBox"].GetComponent<UIInput>(), "Hero");
             Nickname.instance.Nick_Check();
             Frames.Run(0.3f, 0.1f);
             Assert.Equal("3", Records["step"]["step"].ToString());

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.Json.Nodes;
 using GameSparks.Api.Requests;
 using GameSparks.Core;
-using GNetworks;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -57,14 +56,6 @@ namespace Game.Tests
             while (GS.PlayerId == null) Frames.Run(0.1f);
             if (!firstLoadToday) Records["loadedOn"] = DateTime.Today.ToString("yyyy-MM-dd");
             records?.Invoke(Records);
-            Frames.Run(1f, 0.1f);
-            return PlayScene.Objects;
-        }
-
-        /// <summary>Loads the player's records again, as a new start does, and the "Play" scene with them.</summary>
-        protected static Dictionary<string, GameObject> Reload()
-        {
-            GameSparksNetwork.Instance.Login();
             Frames.Run(1f, 0.1f);
             return PlayScene.Objects;
         }
