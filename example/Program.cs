@@ -2,6 +2,9 @@
 // objects with the game's own classes, runs frames of a tenth of a second for eight simulated
 // seconds, and prints what the game does: GameSparks coming up, the title, sign-in, the data loaded,
 // the switch to "Play" (whose objects PlayScene builds from PlayScene.txt) and the periodic save.
+// The phone keeps its device id and PlayerPrefs, and the server its records, in the folder the first
+// argument names (example/save by default): read before the title, written as the game goes and,
+// for the phone, when the game quits or the input ends.
 // Then it reads a player's actions from standard input, one a line, runs frames after each and
 // prints what the screen shows that changed or newly shows, until the input ends or the game quits:
 //   tap            a touch on the play field, over no widget
@@ -11,14 +14,23 @@
 //   wait SECONDS   time passes
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
 using GameSparks.Core;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
 static class Program
 {
-    static void Main()
+    static void Main(string[] args)
     {
+        string folder = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "save");
+        Directory.CreateDirectory(folder);
+        string phone = Path.Combine(folder, "phone.json");
+        LoadPhone(phone);
+        GameSparksBackend.StoreFile = Path.Combine(folder, "server.json");
         PlayScene.LoadOnSwitch();
         var title = new GameObject("Title");
         title.SetActive(false);
@@ -62,6 +74,8 @@ static class Program
         var screen = Shown();
         foreach (var item in screen)
             if (item.Value.text == "open") Console.WriteLine($"[{Time.time,4:0.0}s] open: {item.Key}");
+            else if (item.Value.shown && screen.Any(open => open.Value.text == "open" && item.Key.StartsWith(open.Key + "/")))
+                Console.WriteLine($"[{Time.time,4:0.0}s] {item.Key}: {item.Value.text}");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -100,6 +114,35 @@ static class Program
                 break;
             }
         }
+        SavePhone(phone);
+    }
+
+    /// <summary>The phone's own storage: the PlayerPrefs stand-in keeps each value with its type.</summary>
+    static Dictionary<string, object> Prefs()
+    {
+        return (Dictionary<string, object>)typeof(PlayerPrefs).GetField("values", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    }
+
+    static void LoadPhone(string file)
+    {
+        if (!File.Exists(file)) return;
+        var saved = JsonNode.Parse(File.ReadAllText(file));
+        GS.DeviceId = saved["deviceId"].GetValue<string>();
+        foreach (var pref in saved["PlayerPrefs"].AsObject())
+        {
+            var value = pref.Value.AsObject().Single();
+            if (value.Key == "int") PlayerPrefs.SetInt(pref.Key, value.Value.GetValue<int>());
+            else if (value.Key == "float") PlayerPrefs.SetFloat(pref.Key, value.Value.GetValue<float>());
+            else PlayerPrefs.SetString(pref.Key, value.Value.GetValue<string>());
+        }
+    }
+
+    static void SavePhone(string file)
+    {
+        var prefs = new JsonObject();
+        foreach (var pref in Prefs())
+            prefs[pref.Key] = new JsonObject { [pref.Value is int ? "int" : pref.Value is float ? "float" : "string"] = JsonValue.Create(pref.Value) };
+        File.WriteAllText(file, new JsonObject { ["deviceId"] = GS.DeviceId, ["PlayerPrefs"] = prefs }.ToJsonString());
     }
 
     /// <summary>A touch on a shown object: NGUI's click on a button, else a touch where it is, on the UI.</summary>

@@ -1,14 +1,18 @@
 // Stand-in for the game's GameSparks server (its cloud code is not in this repository): it answers
 // in-process the requests the SDK stand-in hands it, and keeps each player's records, the mail and
-// the coupons in memory for the life of the process. A new player is made from newPlayer.json,
-// which also holds the balance data, prices, booster length, reward amounts and packages. Besides
-// what each event's keys say, it decides what the server decides: a player's first load of a day
-// counts an attendance day and picks two daily challenges; a save raises the achievement tiers the
-// counters reach and answers with them; only a due reward and a receipt the billing stand-in issued are paid; boosters
-// and skip time count down in real time. An event it does not know answers with an error.
+// the coupons in memory for the life of the process, or in the JSON file a host names, read on the
+// first request and written after each request that changes them. A new player is made from
+// newPlayer.json, which also holds the balance data, prices, booster length, reward amounts and
+// packages. Besides what each event's keys say, it decides what the server decides: a player's
+// first load of a day counts an attendance day and picks two daily challenges; a save raises the
+// achievement tiers the counters reach and answers with them; only a due reward and a receipt the
+// billing stand-in issued are paid; boosters and skip time count down in real time. An event it
+// does not know answers with an error.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace GameSparks.Core
@@ -40,6 +44,10 @@ namespace GameSparks.Core
         static readonly Dictionary<string, JsonObject> players = new Dictionary<string, JsonObject>();
         static readonly Dictionary<string, JsonObject> coupons = new Dictionary<string, JsonObject>();
         static int mailCount;
+        static string stored;
+
+        /// <summary>The file that keeps the accounts, players and coupons between starts; null keeps them in memory.</summary>
+        public static string StoreFile { get; set; }
 
         /// <summary>Forgets every player and coupon.</summary>
         public static void Reset()
@@ -56,6 +64,27 @@ namespace GameSparks.Core
         }
 
         internal static JsonObject Handle(JsonObject request, string playerId)
+        {
+            if (StoreFile == null) return Answer(request, playerId);
+            if (stored == null) Load();
+            JsonObject answer = Answer(request, playerId);
+            string text = JsonSerializer.Serialize(new { accounts, players, coupons, mailCount });
+            if (text != stored) File.WriteAllText(StoreFile, stored = text);
+            return answer;
+        }
+
+        static void Load()
+        {
+            stored = File.Exists(StoreFile) ? File.ReadAllText(StoreFile) : "";
+            if (stored == "") return;
+            JsonNode saved = JsonNode.Parse(stored);
+            foreach (var kv in saved["accounts"].Deserialize<Dictionary<string, string>>()) accounts[kv.Key] = kv.Value;
+            foreach (var kv in saved["players"].Deserialize<Dictionary<string, JsonObject>>()) players[kv.Key] = kv.Value;
+            foreach (var kv in saved["coupons"].Deserialize<Dictionary<string, JsonObject>>()) coupons[kv.Key] = kv.Value;
+            mailCount = saved["mailCount"].GetValue<int>();
+        }
+
+        static JsonObject Answer(JsonObject request, string playerId)
         {
             string type = Text(request, "@class");
             if (type == ".DeviceAuthenticationRequest") return SignIn("device:" + Text(request, "deviceId"));

@@ -333,7 +333,7 @@ namespace Game.Tests
 
             Assert.True(scene["popup/simulation_popup"].activeSelf);
             Assert.Equal(1, Stones);
-            Assert.Equal("1", scene["GameManager/lb"].GetComponent<UILabel>().text);
+            Assert.Equal("1", scene["popup/simulation_popup/lb"].GetComponent<UILabel>().text);
             Offine_Stone.instance.Get_off_stone();
             Assert.False(scene["popup/simulation_popup"].activeSelf);
         }
