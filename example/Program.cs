@@ -86,9 +86,9 @@ static class Program
                 if (words.Length == 1) Input.Click(new Vector3(0f, 2f, 0f));
                 else if (!Tap(words[1])) continue;
             }
-            else if (words[0] == "type" && words.Length > 1 && words[1].Contains(' '))
+            else if (words[0] == "type" && words.Length > 1 && words[1].LastIndexOf(' ') is int cut && cut > 0)
             {
-                if (!Type(words[1].Substring(0, words[1].LastIndexOf(' ')), words[1].Substring(words[1].LastIndexOf(' ') + 1))) continue;
+                if (!Type(words[1].Substring(0, cut), words[1].Substring(cut + 1))) continue;
             }
             else if (words[0] == "back") Input.PressKey(KeyCode.Escape);
             else if (words[0] != "wait" || words.Length == 1 || !float.TryParse(words[1], out seconds))
