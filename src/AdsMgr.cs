@@ -42,8 +42,13 @@ public class AdsMgr : MonoBehaviour
 
     void Awake()
     {
-        // Awake overwrites the cached instance, so the most recently awakened AdsMgr becomes the
-        // one used.
+        // A second AdsMgr, as when a scene holding one loads again, removes itself, so the first
+        // stays the one used.
+        if (m_inst != null && m_inst != this)
+        {
+            Destroy(gameObject);
+            return;
+        }
         m_inst = this;
         DontDestroyOnLoad(gameObject);
     }

@@ -112,6 +112,7 @@ public class BoxStone_itween1 : MonoBehaviour
         click_check = true;
         this.gameObject.GetComponent<BoxCollider>().enabled = false;
         StopCoroutine("strattween");
+        iTween.Stop(gameObject);
         stone_num = GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().mon_stoen;
         lb.SetActive(true);
         this.GetComponent<TweenAlpha>().enabled = true;

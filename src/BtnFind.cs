@@ -181,9 +181,7 @@ public class BtnFind : MonoBehaviour
 
             LV2[i] = findbtn2[i].transform.Find("col_lv").transform.Find("lv").GetComponent<UILabel>();
             Dps2[i] = findbtn2[i].transform.Find("col_dps").transform.Find("dps").GetComponent<UILabel>();
-            // This assigns Name1 a second time from the findbtn2 row, so Name1 ends up holding
-            // that row's label; Name2 is never filled here.
-            Name1[i] = findbtn2[i].transform.Find("col_name").GetComponent<UILabel>();
+            Name2[i] = findbtn2[i].transform.Find("col_name").GetComponent<UILabel>();
             btn4[i] = findbtn2[i].transform.Find("col_on").gameObject;
             btn5[i] = findbtn2[i].transform.Find("col_off").gameObject;
 

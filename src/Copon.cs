@@ -9,11 +9,12 @@ public class Copon : MonoBehaviour
     public void GetCopon()
     {
         uiInput = CoponBox.GetComponent<UIInput>();
-        // Input longer than 12 characters is replaced by an error text and copon keeps its
-        // previous value, which may still be null.
+        // Input longer than 12 characters is replaced by an error text and clears copon, so
+        // Copon_Check sends nothing.
         if (uiInput.label.text.Length > 12)
         {
             uiInput.label.text = "입력값을 넘었습니다.";
+            copon = null;
         }
         else
             copon = uiInput.label.text;
@@ -22,6 +23,7 @@ public class Copon : MonoBehaviour
     public void Copon_Check()
     {
         // Sends whatever was last accepted by GetCopon, so GetCopon must run first.
+        if (copon == null) return;
         MainManager.instance.Copon(copon);
         Popup.instance.Loding_pop();
     }

@@ -607,6 +607,8 @@ void LB(){
 				Item_lb1[6].text ="200";
 				Item_lb2[i].text = "구 매";
 			}
+			else
+				Item_lb2[i].text = "구 매";
 	}
 }
 
@@ -634,8 +636,8 @@ void LB(){
 
 #region  View_ads
 	/// <summary>
-	/// Counts down the free-item ad cooldown in real time while active, then re-arms it at 28800 s
-	/// (8 h) and re-enables the button.
+	/// Counts down the free-item ad cooldown (28800 s, 8 h, from the ad's start) in real time while
+	/// active, then clears it and re-enables the button.
 	/// </summary>
 	void View_ads_check1(){
 		if (Use_ads [0].Equals (true)) {
@@ -646,10 +648,8 @@ void LB(){
 			ads_lb2[0].text = "활성화 \n"+ads_hours[0].ToString()+":"+ads_minute[0].ToString()+":"+ads_second[0].ToString();
 			
 			if(ads_timef[0] <= 0){
-				// Equals only compares and discards the result; Use_ads[0] stays true, so counting
-				// restarts from 28800.
-				Use_ads[0].Equals(false);
-				ads_timef[0] = 28800;
+				Use_ads[0] = false;
+				ads_timef[0] = 0;
 				ads_lb2[0].text = "보 기";
 				shop1.transform.Find("shop_free_item").transform.Find("btn").GetComponent<UIButton>().enabled = true;
 			}
@@ -661,7 +661,7 @@ void LB(){
 	}
 
 	/// <summary>
-	/// Same flow for the free-gem ad, re-armed at 7200 s (2 h).
+	/// Same flow for the free-gem ad, whose cooldown is 7200 s (2 h).
 	/// </summary>
 	void View_ads_check2(){
 		if (Use_ads [1].Equals (true)) {
@@ -672,8 +672,8 @@ void LB(){
 			ads_lb2[1].text = "활성화 \n"+ads_hours[1].ToString()+":"+ads_minute[1].ToString()+":"+ads_second[1].ToString();
 			
 			if(ads_timef[1] <= 0){
-				Use_ads[1].Equals(false);
-				ads_timef[1] = 7200;
+				Use_ads[1] = false;
+				ads_timef[1] = 0;
 				ads_lb2[1].text = "보 기";
 				shop2.transform.Find("shop_free_gem").transform.Find("btn").GetComponent<UIButton>().enabled = true;
 			}

@@ -31,10 +31,12 @@ public class Nickname : MonoBehaviour
     public void getNick()
     {
         uiInput = NicknameBox.GetComponent<UIInput>();
-        // The limit is 8 characters; longer input shows an error and leaves naick unchanged.
+        // The limit is 8 characters; longer input shows an error and clears naick, so Nick_Check
+        // sends nothing.
         if (uiInput.label.text.Length > 8)
         {
             uiInput.label.text = "입력값을 넘었습니다.";
+            naick = null;
         }
         else
             naick = uiInput.label.text;
@@ -52,6 +54,7 @@ public class Nickname : MonoBehaviour
 
     public void Nick_Check()
     {
+        if (naick == null) return;
         MainManager.instance.NickName(naick);
         Popup.instance.Loding_pop();
     }

@@ -74,8 +74,8 @@ public class Offine_Stone : MonoBehaviour {
 	{
 		offline_stone = (basic_stone*8*1440 * ((col_full_dps / stage_mon_hp ) + 0.5)) / 60 /2;
 
-		MainStone.instance.AddSton(System.Math.Round(off_stone,0));
-		MainStone.instance.StoneSum(System.Math.Round(off_stone,0));
+		MainStone.instance.AddSton(System.Math.Round(offline_stone,0));
+		MainStone.instance.StoneSum(System.Math.Round(offline_stone,0));
 	}
 
 

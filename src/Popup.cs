@@ -665,8 +665,8 @@ public class Popup : MonoBehaviour
     }
 
     /// <summary>
-    /// Use_ads[0] marks the free shop item as used, and its shop button is disabled at once. Both
-    /// happen when the ad starts, not after it completes.
+    /// Use_ads[0] marks the free shop item as used, its cooldown starts and its shop button is
+    /// disabled at once. All happen when the ad starts, not after it completes.
     /// </summary>
     public void ads_item_on()
     {
@@ -675,6 +675,7 @@ public class Popup : MonoBehaviour
         {
             AdsMgr.Instance.ShowAd("item");
             gameObject.GetComponent<ItemManager>().Use_ads[0]=true;
+            gameObject.GetComponent<ItemManager>().ads_timef[0] = 28800;
             shop.transform.Find("normal_scroll_view").transform.Find("Grid").transform.Find("shop_free_item").transform.Find("btn").GetComponent<UIButton>().enabled = false;
             
             ads_item.SetActive(false);
@@ -715,6 +716,7 @@ public class Popup : MonoBehaviour
         {
             AdsMgr.Instance.ShowAd("gem");
             gameObject.GetComponent<ItemManager>().Use_ads[1] = true;
+            gameObject.GetComponent<ItemManager>().ads_timef[1] = 7200;
             shop.transform.Find("jam_scroll_view").transform.Find("Grid").transform.Find("shop_free_gem").transform.Find("btn").GetComponent<UIButton>().enabled = false;
             ads_gem.SetActive(false);
             popbg.SetActive(false);
@@ -834,10 +836,11 @@ public class Popup : MonoBehaviour
 
     /// <summary>
     /// Declining stores step "skip", which matches no case in Start, so no tutorial is resumed on
-    /// later launches.
+    /// later launches, and the offer is not shown again after a later attendance close.
     /// </summary>
     public void tutorial_No()
     {
+        s = "skip";
         MainManager.instance.SaveStep("skip");
         tutorial.SetActive(false);
         popbg.SetActive(false);

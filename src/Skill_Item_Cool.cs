@@ -416,8 +416,11 @@ public class Skill_Item_Cool : MonoBehaviour
 			
 
 			//사운드플레이 
-			audioSource.clip = ac[0];
-			audioSource.Play();
+			if(audioSource.clip != ac[0] || !audioSource.isPlaying)
+			{
+				audioSource.clip = ac[0];
+				audioSource.Play();
+			}
 			
 			if(skillobj[0].GetComponent<Animator>().
 			   GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)

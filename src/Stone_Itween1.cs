@@ -103,6 +103,7 @@ public class Stone_Itween1 : MonoBehaviour
     {
         click_check = true;
         this.gameObject.GetComponent<BoxCollider>().enabled = false;
+        iTween.Stop(gameObject);
         // Reads the amount before monstoneup runs, so the label shows the value being credited.
         stone_num = GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().mon_stoen;
         lb.SetActive(true);

@@ -102,8 +102,10 @@ public class Stone_Itween2 : MonoBehaviour
     {
         click_check = true;
         this.gameObject.GetComponent<BoxCollider>().enabled = false;
-        // Both the stop and the click_check flag prevent the delayed flight after a tap.
+        // Both the stop and the click_check flag prevent the delayed flight after a tap; a flight
+        // already under way is stopped where it is.
         StopCoroutine("strattween");
+        iTween.Stop(gameObject);
         stone_num = GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().fever_stoen;
         lb.SetActive(true);
         this.GetComponent<TweenAlpha>().enabled = true;

@@ -812,7 +812,6 @@ public class em_manager : MonoBehaviour
             {
                 if (num[i] >= 300)
                 {
-                    num[i] = num[i] - 300;
                     btn2[i].SetActive(false);
                     num1[i].gameObject.SetActive(false);
                     btn3[i].SetActive(true);
@@ -930,6 +929,7 @@ public class em_manager : MonoBehaviour
         // lag behind a spend made in the same frame.
         if (clickcheck[i] && stoen >= cost[i])
         {
+            up.GetComponent<UIButton>().onClick.Clear();
             if (i < 8)
             {
                 Popup.instance.emup_pop();
@@ -941,9 +941,8 @@ public class em_manager : MonoBehaviour
                 // Attack is the only stat that doubles on upgrade; the other five gain 1 per
                 // level. A 10 attack item shows 10 -> 20.
                 pop_up2.text = (dps[i] * 2).ToString();
-                // Each opening adds another click handler to the shared upgrade button. em_up
-                // clears them all after running, so one confirm upgrades exactly one item. The
-                // handlers stay attached until that confirm happens.
+                // Each opening replaces the shared upgrade button's click handler, so one confirm
+                // upgrades exactly the item shown; em_up clears it after running.
                 AddOnClickEvent(this, up.GetComponent<UIButton>(), "em_up", i, typeof(int));
             }
             else if (i < 16)
@@ -1017,10 +1016,10 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            // Attack doubles each level: 10, 20, 40, 80. The hero value is overwritten with this
-            // item's stat even when another sword is the one equipped.
+            // Attack doubles each level: 10, 20, 40, 80. The hero takes the new value only while
+            // this item is the one equipped.
             dps[i] = dps[i] * 2;
-            HeroManager.instance.em_dps = dps[i];
+            if (usecheck[i]) HeroManager.instance.em_dps = dps[i];
             // The cost must be recalculated after lv[i]++ so the next price uses the new level as
             // its multiplier.
             calciationcost(i);
@@ -1037,7 +1036,7 @@ public class em_manager : MonoBehaviour
             // The compound assignment already stores the new value, so the outer assignment writes
             // the same number again. Each level adds exactly 1.
             cd[i - 8] = cd[i - 8] += 1;
-            HeroManager.instance.em_cd = cd[i - 8];
+            if (usecheck[i]) HeroManager.instance.em_cd = cd[i - 8];
             calciationcost(i);
             Popup.instance.close();
             up.GetComponent<UIButton>().onClick.Clear();//강화 버튼에 붙어있는 클릭 이벤트 초기화
@@ -1049,7 +1048,7 @@ public class em_manager : MonoBehaviour
             lv[i]++;
             mana[i - 16] = mana[i - 16] += 1;
             calciationcost(i);
-            HeroManager.instance.em_mana = mana[i - 16];
+            if (usecheck[i]) HeroManager.instance.em_mana = mana[i - 16];
             Popup.instance.close();
             up.GetComponent<UIButton>().onClick.Clear();//강화 버튼에 붙어있는 클릭 이벤트 초기화
         }
@@ -1060,7 +1059,7 @@ public class em_manager : MonoBehaviour
             lv[i]++;
             cp[i - 24] = cp[i - 24] += 1;
             calciationcost(i);
-            HeroManager.instance.em_cp = cp[i - 24];
+            if (usecheck[i]) HeroManager.instance.em_cp = cp[i - 24];
             Popup.instance.close();
             up.GetComponent<UIButton>().onClick.Clear();//강화 버튼에 붙어있는 클릭 이벤트 초기화
         }
@@ -1071,7 +1070,7 @@ public class em_manager : MonoBehaviour
             lv[i]++;
             hr[i - 32] = hr[i - 32] += 1;
             calciationcost(i);
-            HeroManager.instance.em_hr = hr[i - 32];
+            if (usecheck[i]) HeroManager.instance.em_hr = hr[i - 32];
             Popup.instance.close();
             up.GetComponent<UIButton>().onClick.Clear();//강화 버튼에 붙어있는 클릭 이벤트 초기화
         }
@@ -1082,7 +1081,7 @@ public class em_manager : MonoBehaviour
             lv[i]++;
             luck[i - 40] = luck[i - 40] += 1;
             calciationcost(i);
-            HeroManager.instance.em_luck = luck[i - 40];
+            if (usecheck[i]) HeroManager.instance.em_luck = luck[i - 40];
             Popup.instance.close();
             up.GetComponent<UIButton>().onClick.Clear();//강화 버튼에 붙어있는 클릭 이벤트 초기화
         }

@@ -1,9 +1,10 @@
 // Stand-in for the iTween tweening library: MoveTo adds an iTween component that, after "delay",
 // sends "onstart", moves the object along "path" (or to "x"/"y") over "time" in the frames the
-// host runs, then sends "oncomplete" to the object. Easing is left out: motion is linear along the
-// path. iTweenPath keeps named paths.
+// host runs, then sends "oncomplete" to the object; Stop ends an object's tweens where they are.
+// Easing is left out: motion is linear along the path. iTweenPath keeps named paths.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -30,6 +31,15 @@ public class iTween : MonoBehaviour
         tween.args = args;
         tween.time = args.ContainsKey("time") ? System.Convert.ToSingle(args["time"]) : 1f;
         tween.delay = args.ContainsKey("delay") ? System.Convert.ToSingle(args["delay"]) : 0f;
+    }
+
+    public static void Stop(GameObject target)
+    {
+        foreach (var tween in target.components.OfType<iTween>().ToList())
+        {
+            tween.isRunning = false;
+            Destroy(tween);
+        }
     }
 
     public static void DrawPath(Vector3[] path) { }

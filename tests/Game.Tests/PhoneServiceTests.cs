@@ -95,6 +95,12 @@ namespace Game.Tests
             Frames.Run(0.2f, 0.1f);
             Assert.Equal("70", MainManager.instance.goods.gem);
             Assert.False(Overlay);
+
+            Frames.Run(7300f, 100f);
+            Assert.Equal("보 기", ItemManager.instance.ads_lb2[1].text);
+            Assert.StartsWith("활성화", ItemManager.instance.ads_lb2[0].text);
+            Frames.Run(21600f, 100f);
+            Assert.Equal("보 기", ItemManager.instance.ads_lb2[0].text);
         }
 
         [Fact]

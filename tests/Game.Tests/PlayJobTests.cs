@@ -120,6 +120,17 @@ namespace Game.Tests
             drop.boxdrop();
             Frames.Run(10f, 0.1f);
             Assert.Equal(5, Stones);
+
+            drop.boxdrop();
+            Frames.Run(2f, 0.1f);
+            while (GameObject.FindGameObjectsWithTag("stone").Length == 0) drop.Stonedrop();
+            drop.Fever_stonedrop_mon();
+            Frames.Run(6.4f, 0.1f);
+            UICamera.isOverUI = true;
+            try { foreach (string tag in new[] { "stone", "feve_stone", "boxstone" }) Tap(GameObject.FindGameObjectWithTag(tag).transform.position); }
+            finally { UICamera.isOverUI = false; }
+            Frames.Run(2f, 0.1f);
+            Assert.Equal(8, Stones);
         }
 
         [Fact]
@@ -234,6 +245,7 @@ namespace Game.Tests
             Assert.False(skills.timecheck[4]);
             Assert.Equal(1, Hero.instance.item2);
             Assert.Equal(10, Hero.instance.dps);
+            Assert.Equal("구 매", ItemManager.instance.Item_lb2[1].text);
         }
 
         [Fact]
@@ -287,6 +299,16 @@ namespace Game.Tests
             em.up.OnClick();
             Frames.Run(0.1f);
             Assert.True(Stones < 100000);
+            Assert.Equal(20, HeroManager.instance.em_dps);
+
+            em.em_upgrade(0);
+            Click(scene, "popup/bg");
+            em.check(1);
+            em.btn_change(1);
+            em.em_upgrade(1);
+            em.up.OnClick();
+            Frames.Run(0.1f);
+            Assert.Equal(new[] { 2, 2 }, em.lv.Take(2));
             Assert.Equal(20, HeroManager.instance.em_dps);
         }
 
