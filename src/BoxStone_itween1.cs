@@ -67,9 +67,9 @@ public class BoxStone_itween1 : MonoBehaviour
 
         for (int i = 1; i < pointCount + 1; i++)
         {
-            // The bend side follows the end point's world x against 0. For example, an end x of
-            // 0.4 puts the middle point at root x + 0.5.
-            if(path[pointCount+1].x > 0)
+            // The bend side follows the end point's x against the box. For example, an end 0.4
+            // right of the box puts the middle point at root x + 0.5.
+            if(path[pointCount+1].x > rootPosition.x)
             {
                 float _posZ = 0;
                 float _posY = rootPosition.y + Random.Range(-pointDeviation, pointDeviation);

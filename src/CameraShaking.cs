@@ -37,6 +37,7 @@ public class CameraShaking : MonoBehaviour
         else if (Shaking)
         {
             Shaking = false;
+            transform.rotation = OriginalRot;
         }
         yield return new WaitForSeconds(time);
         StartCoroutine("camerashak", 0.01f);

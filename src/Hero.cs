@@ -376,6 +376,7 @@ public class Hero : MonoBehaviour
         while (aninmInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio)
         {
             yield return new WaitForEndOfFrame();
+            aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
         }
         // Always passes 1; the callback ignores the value and only sets End.
         callback(1);

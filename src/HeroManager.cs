@@ -193,8 +193,8 @@ public class HeroManager : MonoBehaviour {
 	IEnumerator HeroManger_Update(){
 		while (true) {
 			coll_index_1 = Party.instance.coll_skill_count[0];
-			coll_index_2 = Party.instance.coll_skill_count[0];
-			coll_index_3 = Party.instance.coll_skill_count[0];
+			coll_index_2 = Party.instance.coll_skill_count[1];
+			coll_index_3 = Party.instance.coll_skill_count[2];
 
 			b_stage = int.Parse(MainManager.instance.user.maxStage);
 

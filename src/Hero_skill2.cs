@@ -174,9 +174,9 @@ public class Hero_skill2 : MonoBehaviour {
 			anim.Play(name);
 		}
 		
-		// aninmInfo is read once, before anim.Play, so this loop re-checks a fixed value.
 		while (aninmInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio) {
 			yield return new WaitForEndOfFrame();
+			aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
 		}
 		
 		callback(1);

@@ -67,8 +67,8 @@ public class Itween : MonoBehaviour
     //파티클 이동 path
     void itweenstart()
     {
-        // StartCoroutine runs dpscheck up to its first yield right away, so dps is refreshed
-        // before this launch.
+        // StartCoroutine runs dpscheck up to its first yield right away, so dps and the flight
+        // time deley are refreshed before this launch.
         StartCoroutine("dpscheck");
         // Boss or monster is decided once per launch by whether a "monking"-tagged object exists.
         if (GameObject.FindGameObjectWithTag("monking"))
@@ -76,13 +76,13 @@ public class Itween : MonoBehaviour
             BossnRandomPath();
             // The collider is turned on only by "collideron" when the path ends, so hits count
             // only on arrival.
-            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", 1, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
+            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", deley, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
              "movetopath", false, "oncomplete", "collideron"));
         }
         else
         {
             MonRandomPath();
-            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", 1, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
+            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", deley, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
              "movetopath", false, "oncomplete", "collideron"));
         }
     }
@@ -232,8 +232,9 @@ public class Itween : MonoBehaviour
         }
         else
         {
-            // Any other collider relaunches after 0.15 s. The collider stays enabled during that
-            // time.
+            // Any other collider relaunches after 0.15 s. The collider is off until the next
+            // arrival.
+            gameObject.GetComponent<BoxCollider>().enabled = false;
             StartCoroutine("ReStart_itween");
         }
     }
@@ -276,7 +277,7 @@ public class Itween : MonoBehaviour
         {
             sp.spriteName = sprite[2];
 
-            sp_.GetComponent<TweenColor>().from = new Color(255f / 255f, 227f / 255f, 0f);
+            sp_.GetComponent<TweenColor>().to = new Color(255f / 255f, 227f / 255f, 0f);
             l = 2;
         }
         else if (j.Equals(3) || j.Equals(17))

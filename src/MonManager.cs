@@ -240,7 +240,7 @@ public class MonManager : MonoBehaviour
 
         for (int i = moncount; i < monPool.Length; i++)
         {
-            iTween.MoveTo(monPool[i], iTween.Hash("x", pos[i-poscount].position.x, "time", 0.5f, "deley", 1f, "easeType", "easeInOutQuad", "looptype", iTween.LoopType.none, "movetopath", false));
+            iTween.MoveTo(monPool[i], iTween.Hash("x", pos[i-poscount].position.x, "time", 0.5f, "delay", 1f, "easeType", "easeInOutQuad", "looptype", iTween.LoopType.none, "movetopath", false));
         }
         
         if (poscount < 9)

@@ -11,9 +11,9 @@ public class ParticleMake : MonoBehaviour {
     {
         if (instance == null)
         {
-            // Used only when called before any Start has run. Start replaces it with the scene
-            // component.
-            instance = new ParticleMake();
+            // Used only when called before any Start has run: the scene's component is looked up.
+            // Start replaces it with its own.
+            instance = FindObjectOfType(typeof(ParticleMake)) as ParticleMake;
         }
         return instance;
     }

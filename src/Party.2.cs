@@ -449,6 +449,8 @@ public class Party :MonoBehaviour {
                 btn4[col_index].SetActive(true);
                 btn5[col_index].SetActive(false);
                 Destroy(child[6]);
+                partychack[col_index] = 0;
+                colldateSave();
             }
             else if (pos[7].transform.Find("cloud5").childCount == 2)
             {
@@ -457,6 +459,8 @@ public class Party :MonoBehaviour {
                 btn4[col_index].SetActive(true);
                 btn5[col_index].SetActive(false);
                 Destroy(child[7]);
+                partychack[col_index] = 0;
+                colldateSave();
             }
             else if (pos[8].transform.Find("cloud6").childCount == 2)
             {
@@ -465,6 +469,8 @@ public class Party :MonoBehaviour {
                 btn4[col_index].SetActive(true);
                 btn5[col_index].SetActive(false);
                 Destroy(child[8]);
+                partychack[col_index] = 0;
+                colldateSave();
             }
         }
     }
@@ -693,8 +699,7 @@ public class Party :MonoBehaviour {
     private void RebirthDPS()
     {
         reviedps = 17.5 * Mathf.Pow(1.39f, Mathf.Min(Mathf.Max(15, revivenum * 30), 115)) * Mathf.Pow(1.13f, Mathf.Max(revivenum * 30 - 115, 0)) * Mathf.Pow(0.1f, Mathf.Max(revivenum, 1));
-        // The rounded value is not assigned, so reviedps keeps its fractional part.
-        Mathf.Round((float)reviedps);
+        reviedps = Mathf.Round((float)reviedps);
     }
 
     /// <summary>
@@ -819,6 +824,7 @@ public class Party :MonoBehaviour {
             else
             {
                 Hero.instance.partydps[i] = 0;
+                Offine_Stone.instance.partydps[i] = 0;
                 HeroManager.instance.partydps[i] = 0;
             }
 
@@ -1033,7 +1039,7 @@ public class Party :MonoBehaviour {
             idx[i] = MainManager.instance.col.ColList[i].index;
             // Base dps per level is a tenth of the hire price times the idx-based factor. idx of 0
             // would make the divisor zero.
-            firstdps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[i]))), idx[i]) * 1 * (1);
+            firstdps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[i]))), idx[i]) * 1 * (1);
         }
         for (int i = 0; i < pos.Length; i++)
         {
@@ -1062,8 +1068,8 @@ public class Party :MonoBehaviour {
         for (int i = 0; i < firstdps.Length; i++)//firstdps 최초Dps 가격 DB값 참조 계산
         {
             idx[i] = MainManager.instance.col.ColList[i].index;
-            firstdps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[i]))), idx[i]) * 1 * (1);
-            dps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[i]))), idx[i]) * lv[i] * (1);
+            firstdps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[i]))), idx[i]) * 1 * (1);
+            dps[i] = firstcost[i] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[i]))), idx[i]) * lv[i] * (1);
         }
 
         for (int e = 0; e < coll_skill_count.Length; e++)
@@ -1099,18 +1105,18 @@ public class Party :MonoBehaviour {
     //dps 값 계산
     public void DPS(int num)//원거리
     {
-        Distance = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[6]);
-        Near = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[7]);
-        Full = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[num]))), idx[num]) * lv[num] * ((7.0 / 100) * coll_skill_count[8]);
+        Distance = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[6]);
+        Near = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[7]);
+        Full = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((7.0 / 100) * coll_skill_count[8]);
 
         //원거리 근거리의 타입 여부 확인 후, 대입 +
         if (type[num].Equals(0))//원거리 일때
         {
-            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[num]))), idx[num]) * lv[num] + Distance + Full;
+            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Distance + Full;
         }
         else
         {
-            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23 / (1000 * idx[num]))), idx[num]) * lv[num] + Near + Full;
+            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Near + Full;
         }
     }
 

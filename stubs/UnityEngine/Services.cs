@@ -144,7 +144,8 @@ namespace UnityEngine
             return tmin <= tmax;
         }
 
-        /// <summary>Sends OnTriggerEnter to both objects when two enabled boxes start to overlap.</summary>
+        /// <summary>Sends OnTriggerEnter to both objects when two enabled boxes start to overlap; a box
+        /// switched off by an earlier message of the same frame gets none.</summary>
         internal static void Triggers()
         {
             var boxes = Colliders().ToList();
@@ -158,13 +159,15 @@ namespace UnityEngine
                     Vector3 amin = min[i], amax = max[i], bmin = min[j], bmax = max[j];
                     if (amin.x > bmax.x || bmin.x > amax.x || amin.y > bmax.y || bmin.y > amax.y || amin.z > bmax.z || bmin.z > amax.z) continue;
                     now.Add((boxes[i], boxes[j]));
-                    if (touching.Contains((boxes[i], boxes[j]))) continue;
+                    if (touching.Contains((boxes[i], boxes[j])) || !On(boxes[i]) || !On(boxes[j])) continue;
                     foreach (var mb in boxes[i].gameObject.components.OfType<MonoBehaviour>().ToList()) if (Engine.Live(mb)) Engine.Call(mb, "OnTriggerEnter", boxes[j]);
                     foreach (var mb in boxes[j].gameObject.components.OfType<MonoBehaviour>().ToList()) if (Engine.Live(mb)) Engine.Call(mb, "OnTriggerEnter", boxes[i]);
                 }
             touching.Clear();
             touching.UnionWith(now);
         }
+
+        static bool On(BoxCollider box) { return box.enabled && !box.destroyed && box.gameObject.activeInHierarchy; }
     }
 
     public class AudioClip : Object { }

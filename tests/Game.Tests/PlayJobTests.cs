@@ -172,6 +172,8 @@ namespace Game.Tests
             {
                 records["user"]["statPoint"] = "3";
                 records["user"]["skillPoint"] = "2";
+                records["user"]["col2Level"] = "10";
+                records["user"]["col3Level"] = "10";
             });
             var hero = HeroManager.instance;
             Assert.Equal(10, hero.dps);
@@ -187,7 +189,8 @@ namespace Game.Tests
             Assert.Equal("1", MainManager.instance.user.statPoint);
             Assert.Equal("1", MainManager.instance.user.skillPoint);
             Assert.Equal(20, hero.dps);
-            Assert.Equal(155, hero.mana);
+            Assert.Equal(157, hero.mana);
+            Assert.Equal(1, hero.cp);
             Assert.Equal(3, hero.skill1);
             Assert.Equal("1", hero.stpoint.text);
             Assert.Equal(2, Achievements.instance.Achievements_num[3]);
@@ -234,6 +237,12 @@ namespace Game.Tests
             Play(records =>
             {
                 records["goods"]["heroAttackPowerUpTime"] = "30";
+                records["goods"]["coPartySlotTime"] = "30";
+                for (int col = 1; col <= 7; col++)
+                {
+                    records["user"]["col" + col + "Level"] = "1";
+                    records["user"]["col" + col + "Party"] = "1";
+                }
                 records["goodsAt"] = DateTime.Now.AddSeconds(-27).ToBinary();
             });
             var skills = Skill_Item_Cool.instance;
@@ -246,6 +255,9 @@ namespace Game.Tests
             Assert.Equal(1, Hero.instance.item2);
             Assert.Equal(10, Hero.instance.dps);
             Assert.Equal("구 매", ItemManager.instance.Item_lb2[1].text);
+            Assert.Equal("0", MainManager.instance.user.col7Party);
+            Assert.Equal(0, Hero.instance.partydps[6]);
+            Assert.Equal(0, Offine_Stone.instance.partydps[6]);
         }
 
         [Fact]
