@@ -263,7 +263,12 @@ namespace Game.Tests
         [Fact]
         public void HiringACompanionSpendsStonesAndItsAttacksHurtTheMonsters()
         {
-            var scene = Play(records => records["user"]["soulStone"] = "1000");
+            var scene = Play(records =>
+            {
+                records["user"]["soulStone"] = "1000";
+                records["goods"]["coAttackPUpTime"] = "30";
+                records["goodsAt"] = DateTime.Now.ToBinary();
+            });
             var party = Party.instance;
             Frames.Run(0.1f);
 
@@ -280,7 +285,7 @@ namespace Game.Tests
             Assert.Equal("2", MainManager.instance.user.col1Level);
 
             var front = MonManager.instance.monPool[0].GetComponent<mon_hp>();
-            Frames.Run(3f, 0.05f);
+            Frames.Run(0.7f, 0.05f);
             Assert.True(front.hp < 18);
 
             Assert.Equal("1", MainManager.instance.user.col1Party);
