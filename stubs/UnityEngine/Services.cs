@@ -100,7 +100,7 @@ namespace UnityEngine
 
         static IEnumerable<BoxCollider> Colliders()
         {
-            return Engine.ActiveComponents().OfType<BoxCollider>().Where(c => c.enabled).ToList();
+            return Engine.ActiveComponents().OfType<BoxCollider>().Where(On).ToList();
         }
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance)
