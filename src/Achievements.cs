@@ -1186,8 +1186,8 @@ public class Achievements : MonoBehaviour {
         // Stone values are rounded and passed through MainStone.Change for display, so large
         // totals are shown in that formatted form rather than as raw digits.
         Achievements_bar[2].fillAmount = (float)Stone / Achievements_max[2];
-        Achievements_max_lb[2].text = MainStone.instance.Change(Mathf.Round((float)Stone)).ToString() + "\t / \t " 
-            + MainStone.instance.Change(Mathf.Round(Achievements_max[2])).ToString();
+        Achievements_max_lb[2].text = MainStone.instance.Change(Mathf.Round((float)Stone)) + "\t / \t " 
+            + MainStone.instance.Change(Mathf.Round(Achievements_max[2]));
 
 
         Achievements_bar[3].fillAmount = Achievements_num[2] / Achievements_max[3];
@@ -1228,7 +1228,7 @@ public class Achievements : MonoBehaviour {
 
         Achievements_name[0].text = "일반 몹 \t" + Achievements_max[0].ToString() + "\t잡기";
         Achievements_name[1].text = "보스 몹 \t" + Achievements_max[1].ToString() + "\t잡기";
-        Achievements_name[2].text = "영혼석  \t" + MainStone.instance.Change(Mathf.Round(Achievements_max[2])).ToString() + "\t모으기";
+        Achievements_name[2].text = "영혼석  \t" + MainStone.instance.Change(Mathf.Round(Achievements_max[2])) + "\t모으기";
         Achievements_name[3].text = "동료 \t" + Achievements_max[3].ToString() + "\t고용";
         Achievements_name[4].text = "영웅 스탯 \t" + Achievements_max[4].ToString() + "\t찍기";
         Achievements_name[5].text = "탭 \t" + Achievements_max[5].ToString() + "\t회 하기";

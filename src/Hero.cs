@@ -235,7 +235,7 @@ public class Hero : MonoBehaviour
                 {
                     hit.collider.gameObject.GetComponent<mon_hp>().Damage(dps*Cr);
                     GameObject hitlb = Instantiate(lboj[5], pos[0]);
-                    hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps * Cr)).ToString();
+                    hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps * Cr));
                     // Counts critical hits.
                     Achievements.instance.Achievements_num[7] += 1;
                 }
@@ -243,7 +243,7 @@ public class Hero : MonoBehaviour
                 {
                     hit.collider.gameObject.GetComponent<mon_hp>().Damage(dps);
                     GameObject hitlb = Instantiate(lboj[0], pos[0]);
-                    hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps)).ToString();
+                    hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps));
                 }
             }
             else if (hit.collider.gameObject.CompareTag("monking"))
@@ -263,7 +263,7 @@ public class Hero : MonoBehaviour
                         hit.collider.gameObject.GetComponent<monking_hp>().Damage(dps*Cr);
                         GameObject kinglb = Instantiate(lboj[6], pos[5]);
                         Instantiate(kinghit, pos[6]);
-                        kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps * Cr)).ToString();
+                        kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps * Cr));
                         Achievements.instance.Achievements_num[7] += 1;
                     }
                     else
@@ -271,7 +271,7 @@ public class Hero : MonoBehaviour
                         hit.collider.gameObject.GetComponent<monking_hp>().Damage(dps);
                         GameObject kinglb = Instantiate(lboj[1], pos[5]);
                         Instantiate(kinghit, pos[6]);
-                        kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps)).ToString();
+                        kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps));
                     }
                 }
                 else
@@ -296,7 +296,7 @@ public class Hero : MonoBehaviour
                 
                 hit.collider.gameObject.GetComponent<mon_hp>().Damage(dps);
                 GameObject hitlb = Instantiate(lboj[2], pos[0]);
-                hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps)).ToString();
+                hitlb.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps));
             }
             else if (hit.collider.gameObject.CompareTag("monking"))
             {
@@ -304,7 +304,7 @@ public class Hero : MonoBehaviour
                 hit.collider.gameObject.GetComponent<monking_hp>().Damage(dps);
                 GameObject kinglb = Instantiate(lboj[3], pos[5]);
                 Instantiate(kinghit, pos[6]);
-                kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps)).ToString();
+                kinglb.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change(Math.Round(dps));
             }
         }
     }

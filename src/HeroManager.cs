@@ -426,9 +426,9 @@ public class HeroManager : MonoBehaviour {
 	}
 	
 	void Lb() {
-		LB [0].text = MainStone.instance.Change (Mathf.Round ((float)dps)).ToString();
+		LB [0].text = MainStone.instance.Change (Mathf.Round ((float)dps));
 		SP [0].text = point_st.ToString ();
-		UPLB [0].text = MainStone.instance.Change (Mathf.Round ((float)dpsup)).ToString();
+		UPLB [0].text = MainStone.instance.Change (Mathf.Round ((float)dpsup));
 		LB [1].text = hr.ToString ();
 		SP [1].text = point_st.ToString ();
 		UPLB [1].text = hrup.ToString ();

@@ -82,20 +82,20 @@ public class Hero_skill2 : MonoBehaviour {
 			ass_tiem = 2f - ((float)HeroManager.instance.aas);
 			
 			dps = (HeroManager.instance.dps) * item2 * skill4dps;
-			skill1 = dps * (double)HeroManager.instance.skill1;
+			skill1 = dps * HeroManager.instance.skill1;
 			item3 = Skill_Item_Cool.instance.timecheck[5]; 
 
 			// Party damage is added only during fever, and partydps is cleared otherwise, so it
 			// never carries over after fever ends.
 			if (GameObject.Find("ClickManager").GetComponent<Touchevent>().fever.Equals(true)){
 				for(i=0; i<partydps.Length;i++){
-					dps += (double)partydps[i];
+					dps += partydps[i];
 				}
 				dps += 10d;
 			}else{
 				for(i=0; i<partydps.Length;i++){
 					partydps[i]=0;
-					dps +=(double)partydps [i];
+					dps +=partydps [i];
 
 				}
 			}
@@ -116,13 +116,13 @@ public class Hero_skill2 : MonoBehaviour {
 				// rolls 0-29, and Cp of 100 or more always crits.
 				if(Cp>Cr_R){
 					hit.collider.gameObject.GetComponent<mon_hp>().Damage(dps*Cr);
-					GameObject dam = (GameObject)Instantiate(lboj[5],pos[0]);
-					dam.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps * Cr)).ToString();
+					GameObject dam = Instantiate(lboj[5],pos[0]);
+					dam.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps * Cr));
 	
 				}else{
 					hit.collider.gameObject.GetComponent<mon_hp>().Damage(dps);
-					GameObject dam = (GameObject)Instantiate(lboj[0],pos[0]);
-					dam.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps)).ToString();
+					GameObject dam = Instantiate(lboj[0],pos[0]);
+					dam.transform.Find("mondamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps));
 				}
 				
 			}else if (hit.collider.gameObject.CompareTag ("monking")) {
@@ -139,15 +139,15 @@ public class Hero_skill2 : MonoBehaviour {
 				if(i>miss){
 					if(Cp>Cr_R){
 						hit.collider.gameObject.GetComponent<monking_hp>().Damage(dps*Cr);
-						GameObject dam = (GameObject)Instantiate(lboj[6],pos[5]);
+						GameObject dam = Instantiate(lboj[6],pos[5]);
 						Instantiate(kinghit,pos[6]);
-						dam.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps * Cr)).ToString();
+						dam.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps * Cr));
 						
 					}else{
 						hit.collider.gameObject.GetComponent<monking_hp>().Damage(dps);
-						GameObject dam = (GameObject)Instantiate(lboj[1],pos[5]);
+						GameObject dam = Instantiate(lboj[1],pos[5]);
 						Instantiate(kinghit,pos[6]);
-						dam.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps)).ToString();
+						dam.transform.Find("kingdamage").GetComponent<UILabel>().text = MainStone.instance.Change (System.Math.Round(dps));
 						
 					}
 				}else{

@@ -205,7 +205,7 @@ public class Itween : MonoBehaviour
         if (other.gameObject.tag == ("mon"))
         {
             other.gameObject.GetComponent<mon_hp>().Damage(dps);
-            particlemi = Instantiate(particle_[l]) as GameObject;
+            particlemi = Instantiate(particle_[l]);
             // The hit effect spawns at the planned end point, not at the contact point. It is
             // removed after 0.7 s.
             particlemi.transform.position = path[pointCount + 1];
@@ -220,7 +220,7 @@ public class Itween : MonoBehaviour
         else if (other.gameObject.tag == ("monking"))
         {
             other.gameObject.GetComponent<monking_hp>().Damage(dps);
-            particlemi = Instantiate(particle_[l]) as GameObject;
+            particlemi = Instantiate(particle_[l]);
             particlemi.transform.position = path[pointCount + 1];
             // The boss effect is twice the size of the monster effect (0.1).
             particlemi.transform.localScale = new Vector3(0.2f, 0.2f, 1);

@@ -38,7 +38,7 @@ public class MainStone : MonoBehaviour {
 	//숫자들 줄이기
 	IEnumerator CountStont(float delayTime)
 	{
-		_lbl.GetComponent<UILabel>().text = Change(Stone).ToString();
+		_lbl.GetComponent<UILabel>().text = Change(Stone);
 		yield return new WaitForSeconds(delayTime);
 		StartCoroutine("CountStont", 0.1f);
 	}

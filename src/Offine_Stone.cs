@@ -62,7 +62,7 @@ public class Offine_Stone : MonoBehaviour {
 				MainStone.instance.StoneSum(System.Math.Round(off_stone,0));
 			}
 
-			lb.text = (MainStone.instance.Change(System.Math.Round(off_stone,0))).ToString();
+			lb.text = MainStone.instance.Change(System.Math.Round(off_stone,0));
 		}
 		else
 		{

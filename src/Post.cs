@@ -238,7 +238,7 @@ public class Post : MonoBehaviour
             case "offline":
                 img_name = "shop_stone_01";
                 // Offline rewards show the locally computed offline stone amount, not howMany.
-                contents = "영혼석"+ MainStone.instance.Change(Offine_Stone.instance.offline_stone).ToString() + "개";
+                contents = "영혼석"+ MainStone.instance.Change(Offine_Stone.instance.offline_stone) + "개";
                 break;
             case "beginnerNeglectingSet":
                 img_name = "shop_set";

@@ -108,7 +108,7 @@ public class Stone_Itween1 : MonoBehaviour
         stone_num = GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().mon_stoen;
         lb.SetActive(true);
         this.GetComponent<TweenAlpha>().enabled = true;
-        stone_lb.text = GameObject.Find("GameManager").gameObject.GetComponent<MainStone>().Change(stone_num).ToString();
+        stone_lb.text = GameObject.Find("GameManager").gameObject.GetComponent<MainStone>().Change(stone_num);
         GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().monstoneup();
     }
 

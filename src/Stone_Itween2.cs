@@ -120,7 +120,7 @@ public class Stone_Itween2 : MonoBehaviour
         {
             stone_num = 1;
         }
-        stone_lb.text = GameObject.Find("GameManager").gameObject.GetComponent<MainStone>().Change(stone_num).ToString();
+        stone_lb.text = GameObject.Find("GameManager").gameObject.GetComponent<MainStone>().Change(stone_num);
         // Credits after the label is set. feverstoneup reads the amount from DropStone itself.
         GameObject.Find("GameManager").gameObject.GetComponent<DropStone>().feverstoneup();
        
