@@ -49,7 +49,7 @@ public class Popup : MonoBehaviour
     public float sound_v;
     public float effet_v;
     public bool Notification=true;
-    private string s;
+    private string step;
     private string notification_b;
     /// <summary>
     /// Lazy lookup through FindObjectOfType on first access. It returns null while no Popup exists
@@ -140,33 +140,33 @@ public class Popup : MonoBehaviour
         // applied below.
         soundmanager = GameObject.Find("SoundManager");
         Soundmanager.instance.SoundStart();
-        s = MainManager.instance.step.step;
+        step = MainManager.instance.step.step;
         Attendance.instance.Attendance_Setting();
         Offine_Stone.instance.Offine_Stone_Setting();
         Achievements.instance.Achievements_Setting();
         AdsMgr.Instance.SetEnablePush(true);
         // A saved tutorial step from "1" to "6" resumes that step. Any other value, including "0",
         // starts nothing here, and the tutorial offer is shown later from attendance_pop.
-        switch (s)
+        switch (step)
         {
             case "1":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
 
                 break;
             case "2":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
                 break;
             case "3":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
                 break;
             case "4":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
                 break;
             case "5":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
                 break;
             case "6":
-                gameObject.GetComponent<Tutorial>().StartTutorial(s);
+                gameObject.GetComponent<Tutorial>().StartTutorial(step);
                 break;
             default:
                 break;
@@ -809,7 +809,7 @@ public class Popup : MonoBehaviour
             popbg.SetActive(false);
 
 
-            if (s.Equals("0"))
+            if (step.Equals("0"))
             {
                 tutorial.GetComponent<TweenScale>().ResetToBeginning();
                 tutorial.GetComponent<TweenScale>().PlayForward();
@@ -821,13 +821,13 @@ public class Popup : MonoBehaviour
     }
 
     /// <summary>
-    /// s moves off "0" so the offer is not shown again after a later attendance close.
+    /// step moves off "0" so the offer is not shown again after a later attendance close.
     /// </summary>
     public void tutorial_pop()
     {
-        if(s.Equals("0"))
+        if(step.Equals("0"))
         {
-            s = "1";
+            step = "1";
         }
         gameObject.GetComponent<Tutorial>().StartTutorial("1");
         tutorial.SetActive(false);
@@ -840,7 +840,7 @@ public class Popup : MonoBehaviour
     /// </summary>
     public void tutorial_No()
     {
-        s = "skip";
+        step = "skip";
         MainManager.instance.SaveStep("skip");
         tutorial.SetActive(false);
         popbg.SetActive(false);

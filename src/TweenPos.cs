@@ -8,15 +8,15 @@ public class TweenPos : MonoBehaviour
 {
 
     TweenPosition tween;
-    float i;
+    float x;
     // Use this for initialization
     void Start()
     {
         tween = GetComponent<TweenPosition>();
-        i = Random.Range(-20,20);
+        x = Random.Range(-20,20);
 
-        tween.from = new Vector3(i,0,0);
-        tween.to = new Vector3(i, 650, 0);
+        tween.from = new Vector3(x,0,0);
+        tween.to = new Vector3(x, 650, 0);
     }
 
 }
