@@ -150,13 +150,13 @@ public class DropStone : MonoBehaviour
         }
         
         MainStone.instance.AddSton(fever_stoen);
-        MainStone.instance.StoneSum((fever_stoen));
+        MainStone.instance.StoneSum(fever_stoen);
     }
 
     public void monstoneup()
     {
         MainStone.instance.AddSton(mon_stoen);
-        MainStone.instance.StoneSum((mon_stoen));
+        MainStone.instance.StoneSum(mon_stoen);
     }
 
     public void kingstoneup()
@@ -190,7 +190,7 @@ public class DropStone : MonoBehaviour
         else
         {
             MainStone.instance.AddSton(boss_stoen );
-            MainStone.instance.StoneSum((boss_stoen));
+            MainStone.instance.StoneSum(boss_stoen);
         }
     }
 

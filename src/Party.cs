@@ -1105,18 +1105,18 @@ public class Party :MonoBehaviour {
     //dps 값 계산
     public void DPS(int num)//원거리
     {
-        Distance = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[6]);
-        Near = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[7]);
-        Full = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((7.0 / 100) * coll_skill_count[8]);
+        Distance = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[6]);
+        Near = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((1.0 / 10) * coll_skill_count[7]);
+        Full = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] * ((7.0 / 100) * coll_skill_count[8]);
 
         //원거리 근거리의 타입 여부 확인 후, 대입 +
         if (type[num].Equals(0))//원거리 일때
         {
-            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Distance + Full;
+            dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Distance + Full;
         }
         else
         {
-            dps[num] = dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Near + Full;
+            dps[num] = firstcost[num] * (1.0 / 10.0) * Mathf.Pow((1 - (23f / (1000 * idx[num]))), idx[num]) * lv[num] + Near + Full;
         }
     }
 
