@@ -41,7 +41,7 @@ public class Hero : MonoBehaviour
     private int Cr;
     private int Cr_R;
     private int Cp;
-    private float ass_tiem;
+    private float attack_time;
 
     public double dps = 1;
     public double[] partydps = new double[15];
@@ -74,7 +74,7 @@ public class Hero : MonoBehaviour
         {
             heromotion();
             // Example: aas 0.5 gives 1.5.
-            ass_tiem = 2 - (float)HeroManager.instance.aas; 
+            attack_time = 2 - (float)HeroManager.instance.aas; 
             // Rebuilt from the base each frame, so bonuses added below never pile up across
             // frames; with item2 and skill4dps both 1, this is the base dps.
             dps = HeroManager.instance.dps * item2 * skill4dps;
@@ -357,7 +357,7 @@ public class Hero : MonoBehaviour
     IEnumerator WaitForAnimation(string name, float ratio, bool play, System.Action<int> callback)
     {
 
-        AnimatorStateInfo aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
+        AnimatorStateInfo animInfo = anim.GetCurrentAnimatorStateInfo(0);
         if (play)
         {
             // Playing hit1 clears firstHit so the next tap plays hit2, and hit2 sets it again, so
@@ -373,10 +373,10 @@ public class Hero : MonoBehaviour
             }
             this.anim.Play(name);
         }
-        while (aninmInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio)
+        while (animInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio)
         {
             yield return new WaitForEndOfFrame();
-            aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
+            animInfo = anim.GetCurrentAnimatorStateInfo(0);
         }
         // Always passes 1; the callback ignores the value and only sets End.
         callback(1);

@@ -50,7 +50,7 @@ public class Hero_skill2 : MonoBehaviour {
 	private int Cr_R;
 	private int Cp;
 
-	private float ass_tiem;
+	private float attack_time;
 	
 	
 	public double skill1;
@@ -70,16 +70,16 @@ public class Hero_skill2 : MonoBehaviour {
 		item2 = 1;
 		item3 = false;
 		StartCoroutine ("Hero_Update");
-		// ass_tiem is still 0 here, so the first attack waits only one frame and later intervals
+		// attack_time is still 0 here, so the first attack waits only one frame and later intervals
 		// come from Hero_Update.
-		StartCoroutine ("skill",ass_tiem);
+		StartCoroutine ("skill",attack_time);
 	}
 
 	IEnumerator Hero_Update(){
 		while (true) {
 			
 			// Attack interval in seconds. Example: aas 1.25 gives 0.75 s.
-			ass_tiem = 2f - ((float)HeroManager.instance.aas);
+			attack_time = 2f - ((float)HeroManager.instance.aas);
 			
 			dps = (HeroManager.instance.dps) * item2 * skill4dps;
 			skill1 = dps * HeroManager.instance.skill1;
@@ -164,7 +164,7 @@ public class Hero_skill2 : MonoBehaviour {
 	}
 	
 	private IEnumerator WaitForAnimation (string name, float ratio, bool play, System.Action<int> callback) {
-		AnimatorStateInfo aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
+		AnimatorStateInfo animInfo = anim.GetCurrentAnimatorStateInfo(0);
 		if (play == true) {
 			if(name.Equals("hero_hit1_")){
 				firstHit=false;
@@ -174,9 +174,9 @@ public class Hero_skill2 : MonoBehaviour {
 			anim.Play(name);
 		}
 		
-		while (aninmInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio) {
+		while (animInfo.normalizedTime + float.Epsilon + Time.deltaTime < ratio) {
 			yield return new WaitForEndOfFrame();
-			aninmInfo = anim.GetCurrentAnimatorStateInfo(0);
+			animInfo = anim.GetCurrentAnimatorStateInfo(0);
 		}
 		
 		callback(1);
@@ -199,7 +199,7 @@ public class Hero_skill2 : MonoBehaviour {
 		yield return new WaitForSeconds (time);
 		if (skill2.activeSelf == true) {
 			// The string form of StartCoroutine means StopCoroutine("skill") can stop this chain.
-			StartCoroutine ("skill",ass_tiem);
+			StartCoroutine ("skill",attack_time);
 		}
 	}
 	

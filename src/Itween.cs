@@ -36,12 +36,12 @@ public class Itween : MonoBehaviour
 
     public double dps;
     
-    float deley;
+    float delay;
 
     // Use this for initialization
     void Start()
     {
-        deley = 1f;
+        delay = 1f;
 
         // Pads names to three digits. Indices 0–8 give "particle_001".."particle_009", and 9–11
         // give "particle_010".."particle_012".
@@ -68,7 +68,7 @@ public class Itween : MonoBehaviour
     void itweenstart()
     {
         // StartCoroutine runs dpscheck up to its first yield right away, so dps and the flight
-        // time deley are refreshed before this launch.
+        // time delay are refreshed before this launch.
         StartCoroutine("dpscheck");
         // Boss or monster is decided once per launch by whether a "monking"-tagged object exists.
         if (GameObject.FindGameObjectWithTag("monking"))
@@ -76,13 +76,13 @@ public class Itween : MonoBehaviour
             BossnRandomPath();
             // The collider is turned on only by "collideron" when the path ends, so hits count
             // only on arrival.
-            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", deley, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
+            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", delay, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
              "movetopath", false, "oncomplete", "collideron"));
         }
         else
         {
             MonRandomPath();
-            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", deley, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
+            iTween.MoveTo(this.gameObject, iTween.Hash("path", path, "time", delay, "easetype", iTween.EaseType.easeInOutCubic, "looptype", iTween.LoopType.none,
              "movetopath", false, "oncomplete", "collideron"));
         }
     }
@@ -347,14 +347,14 @@ public class Itween : MonoBehaviour
     IEnumerator dpscheck()
     {
         dps = transform.parent.GetComponent<ParticleMake>().dps;
-        // When skill flag 6 is set, deley drops from 1 to 0.7.
+        // When skill flag 6 is set, delay drops from 1 to 0.7.
         if (GameObject.Find("interface").transform.Find("skill").GetComponent<Skill_Item_Cool>().timecheck[6])
         {
-            deley = 0.7f;
+            delay = 0.7f;
         }
         else
         {
-            deley = 1;
+            delay = 1;
         }
         yield return null;
     }

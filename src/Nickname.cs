@@ -7,7 +7,7 @@ public class Nickname : MonoBehaviour
     public GameObject heroif_naick;
     public GameObject hero_tap;
     UIInput uiInput;
-    string naick;
+    string nick;
 
     public static Nickname instance
     {
@@ -23,23 +23,23 @@ public class Nickname : MonoBehaviour
 
     void Start()
     {
-        naick = MainManager.instance.user.heroNickName;
-        heroif_naick.GetComponent<UILabel>().text = "닉네임 : " + naick;
-        hero_tap.GetComponent<UILabel>().text = "닉네임 : " + naick;
+        nick = MainManager.instance.user.heroNickName;
+        heroif_naick.GetComponent<UILabel>().text = "닉네임 : " + nick;
+        hero_tap.GetComponent<UILabel>().text = "닉네임 : " + nick;
     }
 
     public void getNick()
     {
         uiInput = NicknameBox.GetComponent<UIInput>();
-        // The limit is 8 characters; longer input shows an error and clears naick, so Nick_Check
+        // The limit is 8 characters; longer input shows an error and clears nick, so Nick_Check
         // sends nothing.
         if (uiInput.label.text.Length > 8)
         {
             uiInput.label.text = "입력값을 넘었습니다.";
-            naick = null;
+            nick = null;
         }
         else
-            naick = uiInput.label.text;
+            nick = uiInput.label.text;
 
     }
 
@@ -54,8 +54,8 @@ public class Nickname : MonoBehaviour
 
     public void Nick_Check()
     {
-        if (naick == null) return;
-        MainManager.instance.NickName(naick);
+        if (nick == null) return;
+        MainManager.instance.NickName(nick);
         Popup.instance.Loding_pop();
     }
 
@@ -65,9 +65,9 @@ public class Nickname : MonoBehaviour
     /// </summary>
     public void Save()
     {
-        heroif_naick.GetComponent<UILabel>().text = "닉네임 : " + naick;
-        hero_tap.GetComponent<UILabel>().text = "닉네임 : " + naick;
-        MainManager.instance.SetNickName(naick);
+        heroif_naick.GetComponent<UILabel>().text = "닉네임 : " + nick;
+        hero_tap.GetComponent<UILabel>().text = "닉네임 : " + nick;
+        MainManager.instance.SetNickName(nick);
         Tutorial.instance.nick_Name = true;
         this.GetComponent<Popup>().close();
     }
