@@ -31,7 +31,7 @@ public class Popup : MonoBehaviour
     GameObject Loding;
     GameObject grid;
     GameObject lo_bg;
-    GameObject lo_londing;
+    GameObject lo_loading;
     GameObject coupon;
     GameObject alarm_;
     GameObject endpop;
@@ -128,7 +128,7 @@ public class Popup : MonoBehaviour
         tutorial = pop.transform.Find("tutorial_popup").gameObject;
 
         lo_bg = Loding.transform.Find("bg").gameObject;
-        lo_londing = Loding.transform.Find("loading").gameObject;
+        lo_loading = Loding.transform.Find("loading").gameObject;
 
         hero = GameObject.Find("interface").transform.Find("hero").gameObject;
 
@@ -855,11 +855,11 @@ public class Popup : MonoBehaviour
         if (lo_bg.activeSelf.Equals(false))
         {
             lo_bg.SetActive(true);
-            lo_londing.SetActive(true);
+            lo_loading.SetActive(true);
         }
         else
         {
-            lo_londing.SetActive(false);
+            lo_loading.SetActive(false);
             lo_bg.SetActive(false);
         }
     }
