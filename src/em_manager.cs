@@ -1033,9 +1033,8 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            // The compound assignment already stores the new value, so the outer assignment writes
-            // the same number again. Each level adds exactly 1.
-            cd[i - 8] = cd[i - 8] += 1;
+            // Each level adds exactly 1.
+            cd[i - 8] += 1;
             if (usecheck[i]) HeroManager.instance.em_cd = cd[i - 8];
             calciationcost(i);
             Popup.instance.close();
@@ -1046,7 +1045,7 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            mana[i - 16] = mana[i - 16] += 1;
+            mana[i - 16] += 1;
             calciationcost(i);
             if (usecheck[i]) HeroManager.instance.em_mana = mana[i - 16];
             Popup.instance.close();
@@ -1057,7 +1056,7 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            cp[i - 24] = cp[i - 24] += 1;
+            cp[i - 24] += 1;
             calciationcost(i);
             if (usecheck[i]) HeroManager.instance.em_cp = cp[i - 24];
             Popup.instance.close();
@@ -1068,7 +1067,7 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            hr[i - 32] = hr[i - 32] += 1;
+            hr[i - 32] += 1;
             calciationcost(i);
             if (usecheck[i]) HeroManager.instance.em_hr = hr[i - 32];
             Popup.instance.close();
@@ -1079,7 +1078,7 @@ public class em_manager : MonoBehaviour
             num[i] = num[i] - 300;
             MainStone.instance.SudSton(cost[i]);
             lv[i]++;
-            luck[i - 40] = luck[i - 40] += 1;
+            luck[i - 40] += 1;
             calciationcost(i);
             if (usecheck[i]) HeroManager.instance.em_luck = luck[i - 40];
             Popup.instance.close();
